@@ -1,0 +1,10 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Empty component.
+/// </summary>
+public class AnimationCercle2 : MonoBehaviour
+{
+
+}

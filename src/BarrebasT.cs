@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component, kept as a marker on its object.
+/// </summary>
+public class BarrebasT : MonoBehaviour
+{
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; Start does nothing.
+/// </summary>
+public class BarrehauteT : MonoBehaviour
+{
+    public void Start()
+    {
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Marker type for this window with no members of its own.
+/// </summary>
+public class FSkidArrimagePrefab : FContentPrefab {
+}

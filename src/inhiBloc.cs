@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Component with no members; used only as a marker.
+/// </summary>
+public class inhiBloc : MonoBehaviour {
+}
