@@ -650,7 +650,7 @@ public class ActionsCommandes : ActionsF
             {
                 if (ActionsF.transition.isOpen())
                 {
-                    LyokoGuerrier.getByName(cmd.Substring(0, cmd.Length - 7)).setInDevirt(false, isforced: true);
+                    LyokoGuerrier.getByName(cmd.Substring(0, cmd.Length - 7)).setInDevirt(false, devirtManuelle: true);
                 }
                 else
                 {

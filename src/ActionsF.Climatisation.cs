@@ -1,8 +1,5 @@
 using DG.Tweening;
-using Jeux.SystemeGuide.Logique;
 using UnityEngine;
-using static Enumerations;
-using static Variables;
 
 /// <summary>
 /// Cooling-system window: etatclim is the on/off state, animEnCours blocks toggling while a

@@ -1,7 +1,4 @@
-using Jeux.SystemeGuide.Logique;
 using UnityEngine;
-using static Enumerations;
-using static Variables;
 
 /// <summary>
 /// Clone window: cloneAelita_etat is 1 once opened and 2 after a clone is created; stabilité drains
@@ -116,7 +113,7 @@ public class ActionsClonageLG : ActionsF
         }
     }
 
-    private void onTick()
+    public override void updateTimers()
     {
         if (VarG.modePause == false)
         {

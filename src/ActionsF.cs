@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using GameScripts;
 
 //classe principale des actions
 public class ActionsF

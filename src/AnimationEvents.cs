@@ -1,5 +1,4 @@
 using UnityEngine;
-using Utility;
 
 /// <summary>
 /// Receivers for Animator events. Each method forwards a timing cue from a clip to a window or a

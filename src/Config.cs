@@ -56,7 +56,7 @@ public class Config
     public int xanaPolymorphUse;
     public int xanaKolossusUse;
     public int xanaKalamarUse;
-    public int xanaFirewallUse;
+    public int xanaFirewall;
     public int xanaDigitalSeaRise;
     public int xanaDoubleTower;
 

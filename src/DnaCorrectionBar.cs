@@ -65,13 +65,13 @@ public class DnaCorrectionBar : MonoBehaviour {
     }
 
     /// <summary>
-    /// With no warrior chosen the gauge just fills; otherwise it fills only when the DNA state is
-    /// FINISH.
+    /// With no warrior chosen the gauge just fills; otherwise it fills only once the DNA is repaired
+    /// (state nothing).
     /// </summary>
     public void completeCorrectionBarLoad() {
         if (ActionsF.transition.nomLG_choisi != string.Empty) {
             LyokoGuerrier lg = LyokoGuerrier.getByName(ActionsF.transition.nomLG_choisi);
-            if (lg.dna_getState() == DNAState.FINISH) {
+            if (lg.dna_getState() == DnaModes.nothing) {
                 FillToGreen();
                 txtStateName.text = "...";
             } else {

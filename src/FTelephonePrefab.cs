@@ -11,6 +11,7 @@ public class FTelephonePrefab : FContentPrefab {
 	public UnityEngine.UI.Text texteInfo;
 	public GameObject noise;
 	public Animator animator;
+	public List<AudioSource> audioSources = new List<AudioSource>();
 
 	public GameObject annexeListe, annexeListeContent;
 

@@ -81,7 +81,7 @@ public class LauncherScene : MonoBehaviour
     {
         stage.SetActive(false);
         // The chosen resolution is applied only when leaving the launcher.
-        changeRes(wantedResX, wantedResY, windowedModeToggle.isOn);
+        changeRes(wantedResX, wantedResY, !windowedModeToggle.isOn);
         SceneManager.LoadScene("IntroScene");
     }
 
@@ -173,7 +173,8 @@ public class LauncherScene : MonoBehaviour
         }
         // Saved values are loaded after the buttons are built and override the defaults.
         LoadPlayerprefs();
-        // If nothing was saved, wantedQualityIndex is still -1 here.
+        // If nothing was saved, the engine's current quality level is kept.
+        if (wantedQualityIndex == -1) wantedQualityIndex = QualitySettings.GetQualityLevel();
         QualitySettings.SetQualityLevel(wantedQualityIndex, true);
         currentQualityText.text = QualitySettings.names[wantedQualityIndex];
 

@@ -4,6 +4,7 @@ using UnityEngine;
 public enum DnaModes
 {
     nothing = 0,
+    lyoko = nothing, // ADN sain
     bugEarthCode = 1,
     supersmoke = 2,
     poison = 3,
@@ -1039,7 +1040,7 @@ public class LyokoGuerrier
 
     public bool isOnTerritoireDeSurface()
     {
-        if (isVirt() && lyokoGuide.getTerritoire().tType == territoireType.SURFACE)
+        if (isVirt() && lyokoGuide.getTerritoire().tType == TerritoireType.surface)
             return true;
         return false;
     }

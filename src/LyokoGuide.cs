@@ -866,7 +866,7 @@ public class LyokoGuide : LyokoElement {
 
                 if (!objLG.enDestruction && !objLG.recyclable) {
                     //on change de territoire on le chasse et le cherche
-                    if (getTerritoire().tType == TerritoryType.main && objLG.getTerritoire() != getTerritoire() && objLG.getTerritoire().tType == TerritoryType.main) {
+                    if (getTerritoire().tType == TerritoireType.surface && objLG.getTerritoire() != getTerritoire() && objLG.getTerritoire().tType == TerritoireType.surface) {
                         if (objectifAlternatif == null) {
                             if (getTerritoire().listeTours[0].getPassageNom() == objLG.getTerritoire().Nom) {
                                 setObjectif(getTerritoire().listeTours[0], true);
@@ -1447,7 +1447,7 @@ public class LyokoGuide : LyokoElement {
             if (nom == "meduse") VarG.meduseFonction.RAZ(false);
             else if (nom == "gardien") VarG.gardienFonction.RAZ(false);
             else if (nom == "kolosse") VarG.kolosseFonction.RAZ(false);
-            else if (nom == "koalamar") VarG.kalamarFonction.RAZ(false);
+            else if (nom == "kalamar") VarG.kalamarFonction.RAZ(false);
             else if (nom == "odd") ActionsF.flecheLaser.appel_1_fois_par_virt = false; //doublon pour les 2 types de combat oddcrafcrawling et odd combat standart
 
 

@@ -544,7 +544,7 @@ public class OtherCommands : MonoBehaviour
 				{
 					ActionsF.rvlp.execution( true ) ;
 					GameScene.gProcedures.rvlp.initialiser() ;
-					ActionsF.rvlp.gestionRetour( false ) ;
+					ActionsF.rvlp.gestionRetour( false, ActionsF.rvlp.graph.secondes ) ;
 				}
 				else
 				{
@@ -1317,9 +1317,9 @@ public class OtherCommands : MonoBehaviour
 					VarG.ulrich.setInDevirt( false ) ;
 					// After devirtualizing all four fighters, the three vehicles are
 					// dematerialized too so none stays behind on its own.
-					ActionsF.overbike.dematerialiser() ;
-					ActionsF.overboard.dematerialiser() ;
-					ActionsF.overwing.dematerialiser() ;
+					ActionsF.overbike.dematerialiser( false ) ;
+					ActionsF.overboard.dematerialiser( false ) ;
+					ActionsF.overwing.dematerialiser( false ) ;
 				}
 				else
 				{

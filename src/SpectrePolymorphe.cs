@@ -14,7 +14,7 @@ public class SpectrePolymorphe : AttaqueTour  {
 	/// </summary>
 	public static void majLockAscenceur()
 	{
-		foreach (SpectrePolymorphe pm in AttaqueTour.liste){
+		foreach (SpectrePolymorphe pm in System.Linq.Enumerable.OfType<SpectrePolymorphe>(AttaqueTour.liste)){
 			if (pm.supercalculateurLink == VarG.scFrance && pm.etat!=0) {
 
 				if (ActionsF.monteCharge.lockage) {

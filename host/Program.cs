@@ -1,0 +1,21 @@
+// The start: plays the engine's part. Loads the first scene (or the one named as argument), runs frames and reads
+// commands on standard input, one a line (see README).
+using System;
+using UnityEngine;
+
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        SceneTable.Register();
+        Engine.Start(args.Length > 0 ? args[0] : "LauncherScene");
+        Engine.RunFrames(1);
+        string line;
+        while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
+        {
+            if (!Commands.Run(line, Console.Out))
+                break;
+        }
+        return 0;
+    }
+}

@@ -1,0 +1,3 @@
+global using TypeCamp = CampEnum;
+
+public enum CampEnum { xana, neutre, jeremie }

@@ -1,0 +1,4 @@
+/// <summary>
+/// William xanatifié, créature unique.
+/// </summary>
+public class DarkWilliamFonctions : CreatureUnique { }

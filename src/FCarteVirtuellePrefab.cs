@@ -1,0 +1,8 @@
+using UnityEngine.UI;
+
+public class FCarteVirtuellePrefab : FContentPrefab
+{
+	public RawImage rawImageVmap;
+	public RawLocator rawLocator;
+	public CibleOver cibleOver;
+}

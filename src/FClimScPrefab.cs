@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class FClimScPrefab : FContentPrefab
+{
+	public Animator mainAnim;
+	public Animator lumiere;
+}

@@ -1,0 +1,6 @@
+using UnityEngine.UI;
+
+public class FDebugPrefab : FContentPrefab
+{
+	public Text texte;
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+using System.Collections;
+using Edelweiss.Coroutine;
+
+/// <summary>
+/// Decryption timer: once started it ticks ActionsJournalDecrypt.onDecryptTime every second (not
+/// in pause) until stopped.
+/// </summary>
+public class FJournalDecryptPrefab : FContentPrefab
+{
+	public SafeCoroutine coroutineTIMERdecryptage;
+
+	public void startTimer()
+	{
+		coroutineTIMERdecryptage = this.StartSafeCoroutine(timerDecryptage());
+	}
+
+	IEnumerator timerDecryptage()
+	{
+		while (true)
+		{
+			yield return new WaitForSeconds(1f);
+			if (!VarG.modePause) ActionsF.journalDecrypt.onDecryptTime();
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class FJournalJeremiePrefab : FContentPrefab
+{
+	public Text texte;
+	public GameObject bandeau, confirmButton, panelClick, panelQuit;
+	public Text panelQuitAskTXT, panelQuitYesTXT, panelQuitNoTXT;
+	//objet de la scène, trouvé à l'initialisation
+	[System.NonSerialized] public Jeremie3D jeremie3D;
+	[System.NonSerialized] public CarteGraph carteanim;
+
+	//crée la carte de jeu dans le journal
+	public GameObject addCG()
+	{
+		carteanim = Instantiate(GameScene.CGPrefab) as CarteGraph;
+		carteanim.transform.SetParent(transform, false);
+		return carteanim.gameObject;
+	}
+}

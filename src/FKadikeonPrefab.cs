@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FKadikeonPrefab : FContentPrefab
+{
+	public Animator anim;
+}

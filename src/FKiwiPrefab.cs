@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class FKiwiPrefab : FContentPrefab
+{
+	public List<ButtonHelp> listeBTN = new List<ButtonHelp>();
+}

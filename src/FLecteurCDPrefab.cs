@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class FLecteurCDPrefab : FContentPrefab
+{
+	public Animator cdTournant, cdBarre;
+	public GameObject cdFondAppli, cdBlocBleu, cdOnde;
+	public Text cdText;
+	public Sprite fond1;
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Le kalamar, créature unique.
+/// </summary>
+public class KalamarFonctions : CreatureUnique { }

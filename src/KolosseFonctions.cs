@@ -1,0 +1,4 @@
+/// <summary>
+/// Le kolosse, créature unique.
+/// </summary>
+public class KolosseFonctions : CreatureUnique { }

@@ -1,0 +1,1 @@
+public enum mCarteStatus { nothing, selected, tower }

@@ -1,0 +1,1 @@
+public enum modeMatUV { MeshRenderer, Image, SpriteRenderer, RawImage }

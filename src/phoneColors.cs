@@ -1,0 +1,1 @@
+public enum phoneColors { normal, blocked, lyoko }

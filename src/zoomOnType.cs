@@ -1,0 +1,1 @@
+public enum zoomOnType { nothing, global, powerplant, district, kadic }

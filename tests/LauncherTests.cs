@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+public class LauncherTests
+{
+    [Fact]
+    public void ChoicesAreAppliedSavedAndReadBackOnTheNextStart()
+    {
+        using var play = new Play("LauncherScene");
+        Assert.Equal(350, Screen.width);
+        Assert.Equal(480, Screen.height);
+        Assert.Contains(QualitySettings.names[0], play.Show());
+
+        play.Do("click LauncherScene.SetResolution 1", "click LauncherScene.SetQuality 2", "click LauncherScene.SetWindowedMode");
+        var launcher = play.Find<LauncherScene>();
+        Assert.Equal(QualitySettings.names[2], launcher.currentQualityText.text);
+        Assert.Equal(2, QualitySettings.GetQualityLevel());
+
+        play.Do("click LauncherScene.BtnClicStart", "frames 2");
+        Assert.Equal("IntroScene", SceneManager.GetActiveScene().name);
+        Assert.Equal(Screen.resolutions[1].width, Screen.width);
+        Assert.False(Screen.fullScreen);
+
+        play.Restart("LauncherScene");
+        launcher = play.Find<LauncherScene>();
+        Assert.Equal(QualitySettings.names[2], launcher.currentQualityText.text);
+        Assert.True(launcher.windowedModeToggle.isOn);
+        Assert.Equal(Screen.resolutions[1].width, launcher.wantedResX);
+    }
+
+    [Fact]
+    public void DropdownsOpenCloseAndTheCoverFollows()
+    {
+        using var play = new Play("LauncherScene");
+        var launcher = play.Find<LauncherScene>();
+        play.Do("click LauncherScene.openDropdown drpR", "frames 1");
+        Assert.True(launcher.cover.activeSelf);
+        play.Do("click LauncherScene.forceCloseDropdown drpR", "frames 1");
+        Assert.False(launcher.cover.activeSelf);
+    }
+}

@@ -1,0 +1,51 @@
+// Drives the game as the start does: a fresh data folder, the start's scene table, its commands.
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public sealed class Play : IDisposable
+{
+    static bool registered;
+    public readonly string Folder = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+    public readonly StringWriter Output = new StringWriter();
+
+    public Play(string scene)
+    {
+        if (!registered) { SceneTable.Register(); registered = true; }
+        Engine.DataFolder = Folder;
+        Restart(scene);
+    }
+
+    /// <summary>A new start of the program on the same data folder.</summary>
+    public void Restart(string scene)
+    {
+        Engine.Start(scene);
+        Engine.RunFrames(1);
+    }
+
+    public Play Do(params string[] lines)
+    {
+        foreach (var line in lines)
+            Commands.Run(line, Output);
+        return this;
+    }
+
+    /// <summary>What `show` prints now.</summary>
+    public string Show()
+    {
+        var shown = new StringWriter();
+        Commands.Show(shown);
+        return shown.ToString();
+    }
+
+    public T Find<T>() where T : Component => UnityEngine.Object.FindObjectOfType<T>();
+
+    public void Dispose()
+    {
+        Engine.Reset();
+        try { Directory.Delete(Folder, true); } catch (IOException) { }
+    }
+}
