@@ -1,17 +1,27 @@
 // The scene table: for each scene that the code loads, the root objects and the project's components on them,
-// built as the engine's player would build them from the scene file.
+// built as the engine's player would build them from the scene file. One file per group of scenes.
 using UnityEngine;
 using UnityEngine.UI;
 
-public static class SceneTable
+public static partial class SceneTable
 {
     public static void Register()
     {
         Engine.RegisterScene("LauncherScene", Launcher);
-        Engine.RegisterScene("IntroScene", () => { });
-        Engine.RegisterScene("MenuScene", () => { });
-        Engine.RegisterScene("GameScene", () => { });
-        Engine.RegisterScene("Results", () => { });
+        Engine.RegisterScene("IntroScene", Intro);
+        Engine.RegisterScene("MenuScene", Menu);
+        Engine.RegisterScene("GameScene", Game);
+        Engine.RegisterScene("Results", Results);
+    }
+
+    /// <summary>The objects that every scene after the launcher holds: the sound bank and the filters (the
+    /// filters keep the first copy across scenes, as FiltresSystem's Awake does).</summary>
+    static void Persistent()
+    {
+        Engine.CreateSceneObject("BanqueSonore", typeof(BanqueSonore));
+        var filtres = Engine.CreateSceneObject("FiltresSystem", typeof(FiltresSystem)).GetComponent<FiltresSystem>();
+        filtres._fTransition = Engine.CreateSceneObject("FiltreTransition", filtres.transform, typeof(CanvasGroup), typeof(FiltreTransition)).GetComponent<FiltreTransition>();
+        filtres._fChargement = Engine.CreateSceneObject("FiltreChargement", filtres.transform, typeof(FiltreChargement)).GetComponent<FiltreChargement>();
     }
 
     static void Launcher()
