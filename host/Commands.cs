@@ -76,10 +76,11 @@ public static class Commands
         return System.Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
     }
 
-    /// <summary>The loaded scene's name, then the text of every active Text and input field.</summary>
+    /// <summary>The loaded scene's name and the screen's size, then the text of every active Text and input field.</summary>
     public static void Show(TextWriter output)
     {
         output.WriteLine("scene: " + SceneManager.GetActiveScene().name);
+        output.WriteLine("screen: " + Screen.width + "x" + Screen.height + (Screen.fullScreen ? " fullscreen" : " windowed"));
         foreach (var go in Engine.AllObjects.Where(g => g.activeInHierarchy))
         {
             foreach (var text in go.GetComponents<Text>())

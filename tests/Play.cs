@@ -11,10 +11,14 @@ public sealed class Play : IDisposable
     static bool registered;
     public readonly string Folder = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
     public readonly StringWriter Output = new StringWriter();
+    /// <summary>What the game printed (Debug.Log and the errors caught in its messages).</summary>
+    public readonly StringWriter Log = new StringWriter();
+    readonly TextWriter console = Console.Out;
 
     public Play(string scene)
     {
         if (!registered) { SceneTable.Register(); registered = true; }
+        Console.SetOut(Log);
         Engine.DataFolder = Folder;
         Restart(scene);
     }
@@ -46,6 +50,7 @@ public sealed class Play : IDisposable
     public void Dispose()
     {
         Engine.Reset();
+        Console.SetOut(console);
         try { Directory.Delete(Folder, true); } catch (IOException) { }
     }
 }
