@@ -1,11 +1,112 @@
-// The scene table's game scene.
+// The scene table's game scene: the stage with GameScene, the objects its start-up reads and those found by name.
+using System;
+using System.Linq;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using Pathfinding;
 
 public static partial class SceneTable
 {
+    static readonly string[] upperButtons = { "menu", "fullscreen", "search", "sound", "screen", "terminal",
+        "shortcut1", "shortcut2", "shortcut3", "shortcut4", "shortcut5", "shortcut6", "shortcut7", "shortcut8" };
+    static readonly string[] territoires = { "Montagne", "Desert", "Foret", "Banquise", "Carthage" };
+
+    static GameObject Named(string name) => Engine.AllObjects.Last(g => g.name == name);
+    static GameObject Obj(string name, Transform parent, params Type[] components) => Engine.CreateSceneObject(name, parent, components);
+
+    static RealObjectif Objectif(string name, bool inUsine, RoSousGroupes sousGroupe, Transform parent = null)
+    {
+        var o = Obj(name, parent, typeof(RealObjectif)).GetComponent<RealObjectif>();
+        o.inUsine = inUsine;
+        o.sousGroupe = sousGroupe;
+        return o;
+    }
+
     static void Game()
     {
         Persistent();
+        // In this scene the transition filter is off: a direct start runs startGame from GameScene.Start.
+        Named("FiltreTransition").SetActive(false);
+
+        var game = Obj("GameScene", null, typeof(ColorParameters), typeof(OptimizationManager), typeof(GameScene)).GetComponent<GameScene>();
+        game.scanographes3D_LOAD = new System.Collections.Generic.List<Scanographe3D>();
+        game.targetTextureBattleCamLOAD = new System.Collections.Generic.List<RenderTexture>();
+        game.targetTextureBattleCARDSCamLOAD = new System.Collections.Generic.List<RenderTexture>();
+        game.mainCamMENU = Obj("MainCameraMENU", null, typeof(Camera)).GetComponent<Camera>();
+        Obj("RTCam_IFSCL", null, typeof(Camera));
+        Obj("EventSystem", null, typeof(EventSystem));
+        Obj("fenetresContainer", null);
+        Obj("BackgroundInGame", null, typeof(Image), typeof(FondInterface));
+        var haut = Obj("InterfaceBoutonsHaut", null, typeof(CanvasGroup), typeof(InterfaceBoutonsHaut)).GetComponent<InterfaceBoutonsHaut>();
+        foreach (var b in upperButtons)
+            haut.buttons.Add(Obj(b, haut.transform, typeof(UpperButton)).GetComponent<UpperButton>());
+        // The loader: its clip (ChargeurAnm) plays when LancerInterface turns it on and steps the start-up.
+        game.chargeurLoad = Obj("chargeur", null, typeof(Animator), typeof(ChargeurCLP));
+        game.chargeurLoad.GetComponent<Animator>().defaultState = "ChargeurAnm";
+        game.menuPause = Obj("MenuPause", null, typeof(MenuBase)).GetComponent<MenuBase>();
+        Obj("ObjectiveLineLoad", null, typeof(ObjectiveLine));
+        Obj("lyoko3D", null, typeof(Lyoko3D));
+        Obj("A*Pathfinding", null, typeof(AstarPath), typeof(TileHandlerHelper));
+
+        // The render cameras: OptimizationManager switches their target textures, the windows find them by name.
+        var optim = game.GetComponent<OptimizationManager>();
+        optim.RTCamLyokoMap = Obj("RTCam_LyokoMap", null, typeof(Camera), typeof(H_camera));
+        optim.RTCam_LG_virt = Obj("RTCam_LG_virt", null, typeof(Camera));
+        optim.RTCam_LG_virtComplete = Obj("RTCam_LG_virtComplete", null, typeof(Camera));
+        optim.RTCamLocator = Obj("RTCamLocator", null, typeof(Camera));
+        optim.RTCamLocator.GetComponent<Camera>().targetTexture = new RenderTexture { name = "rTex_locator" };
+        Obj("Camera_GrilleConnexion", null, typeof(Camera));
+        Obj("grillesConnexion3D", null);
+        Obj("journalJeremie3D", null, typeof(Jeremie3D));
+        Obj("transLG", null, typeof(TransLG));
+        foreach (var a in new[] { "analysisBasic3D", "analysisbugEarthCode3D", "analysisExchange3D", "analysisConfusion3D", "analysisFusion3D", "SeparatedSectorElements" })
+            Obj(a, null);
+        Obj("3D_sectorMeshSeparated", null, typeof(MeshFilter));
+
+        var barre = Obj("BarreTransfert", null, typeof(CanvasGroup), typeof(Barretransfgraph)).GetComponent<Barretransfgraph>();
+        barre.cartetransf1 = Obj("cartetransf1", barre.transform, typeof(CarteGraph)).GetComponent<CarteGraph>();
+        barre.cartetransf2 = Obj("cartetransf2", barre.transform, typeof(CarteGraph)).GetComponent<CarteGraph>();
+        barre.cartetransf3 = Obj("cartetransf3", barre.transform, typeof(CarteGraph)).GetComponent<CarteGraph>();
+        barre.cartetransf4 = Obj("cartetransf4", barre.transform, typeof(CarteGraph)).GetComponent<CarteGraph>();
+        barre.cartetransf5 = Obj("cartetransf5", barre.transform, typeof(CarteGraph)).GetComponent<CarteGraph>();
+
+        // The factory's objective where the warriors start (the city's are in GameCity).
+        Objectif("obj_scanners", true, RoSousGroupes.scanners);
+
+        // The three scanners' 3D rooms; each battle window renders into its own two textures.
+        for (int i = 0; i < 3; i++)
+        {
+            var scano = Obj("scanographe" + (i + 1), null, typeof(Scanographe3D)).GetComponent<Scanographe3D>();
+            scano.entree = Objectif("entree", true, RoSousGroupes.scanners, scano.transform);
+            scano.sortie = Objectif("sortie", true, RoSousGroupes.scanners, scano.transform);
+            scano.inside = Objectif("inside", true, RoSousGroupes.scanners, scano.transform);
+            game.scanographes3D_LOAD.Add(scano);
+        }
+        for (int i = 0; i < 5; i++)
+        {
+            game.targetTextureBattleCamLOAD.Add(new RenderTexture { name = "rTex_battle" + i });
+            game.targetTextureBattleCARDSCamLOAD.Add(new RenderTexture { name = "rTex_battleCards" + i });
+        }
+        game.combatScenesContainerLOAD = Obj("combatScenesContainer", null);
+        for (int i = 0; i < 5; i++)
+            Obj("CombatScene" + i, game.combatScenesContainerLOAD.transform, typeof(CombatScene));
+
+        // The five territories of Lyoko, each with its ten towers (Territoire.initialisation numbers them).
+        foreach (var t in territoires)
+        {
+            var territoire = Obj("GetTerritoire" + t, null, typeof(Territoire));
+            for (int i = 0; i < 10; i++)
+            {
+                var tour = Obj("tour", territoire.transform, typeof(MeshRenderer), typeof(Tour)).GetComponent<Tour>();
+                tour.miniCarteT = Obj("miniCarteT", tour.transform, typeof(SpriteRenderer), typeof(MiniCarteTour)).GetComponent<MiniCarteTour>();
+            }
+        }
+        GameLyoko();
+        GameMap();
+        GamePrograms();
+        GameCity();
+        optim.RTCamVmap = Named("RTCam_Strategic");
+        optim.RTCamSuperscan = Named("RTCam_Superscan");
     }
 }

@@ -19,7 +19,7 @@ public static partial class SceneTable
     static void Persistent()
     {
         Engine.CreateSceneObject("BanqueSonore", typeof(BanqueSonore));
-        var filtres = Engine.CreateSceneObject("FiltresSystem", typeof(FiltresSystem)).GetComponent<FiltresSystem>();
+        var filtres = Engine.CreateSceneObject("FiltresSystem", typeof(Canvas), typeof(FiltresSystem)).GetComponent<FiltresSystem>();
         filtres._fTransition = Engine.CreateSceneObject("FiltreTransition", filtres.transform, typeof(CanvasGroup), typeof(FiltreTransition)).GetComponent<FiltreTransition>();
         filtres._fChargement = Engine.CreateSceneObject("FiltreChargement", filtres.transform, typeof(FiltreChargement)).GetComponent<FiltreChargement>();
     }

@@ -293,8 +293,9 @@ public class BarreTransfert
         {
             LGrecherche = LyokoGuerrier.getByName(nomperso);
 
-            // Lost or available characters are skipped with no message.
-            if (LGrecherche.isPerdu() || LGrecherche.isDisponible())
+            // Lost characters are skipped with no message; isDisponible says why one who is not at
+            // the scanners is skipped.
+            if (LGrecherche.isPerdu() || !LGrecherche.isDisponible())
                 return;
 
             //CHECK ETAT PERSONNAGE

@@ -11,6 +11,12 @@ public class FConsoleCodePrefab : FContentPrefab
 	public Animator mainAnm;
 	public Text texte;
 
+	//appelé par l'animation d'ouverture ConsoleCodeAnm
+	public void startingCodeIntro()
+	{
+		ActionsF.consoleCode.startingCodeIntro();
+	}
+
 	public void startCR()
 	{
 		StopCoroutine("ecrire");

@@ -6,4 +6,10 @@ public class FMatAelitaPrefab : FContentPrefab
 	public Animator MainAnim, blocModele;
 	public CarreauxSept carreauxSept;
 	public Image IconResult;
+
+	//appelé à la fin de l'animation matAelitaAnm
+	public void terminer()
+	{
+		ActionsF.matAelita.terminer();
+	}
 }

@@ -372,6 +372,7 @@ public class GameScene : MonoBehaviour {
 
 		RefLyokoLife.traduire();
 		LyokoGuerrier.initialiser();
+		DifficultyManager.init();
 
 
 		overboard3D = Instantiate (Resources.Load ("LyokoElementsPrefabs/overboard_UHD")) as GameObject;
@@ -555,6 +556,8 @@ public class GameScene : MonoBehaviour {
 
 						VarG.meduseFonction.updateTimers();
 						ActionsF.telephone.updateTimers ();
+						if (ActionsF.clonageLG.isOpen (true) && ActionsF.clonageLG.cloneAelita_etat == 2)
+							ActionsF.clonageLG.updateTimers ();
 						break;
 					case 12:
 						if (VarG.debug || VarG.debugBETA) {

@@ -1194,10 +1194,6 @@ public class MenuBase : MonoBehaviour {
                         break;
                     case 5: // EARTH TROUBLES
                         bl.actionB(blAction, "earthTroubles", SavedPreferences.earthTroubles, true, true, false);
-                        // This stores the earth-troubles line, yet case 7 calls it with the
-                        // "autoconnexionCoeurVirtuel" key and the virtual-heart autoconnexion
-                        // preference.
-                        autoCoCoeurVBL = bl;
                         break;
                     case 6: // DNA FUSION
                         bl.actionB(blAction, "dnaFusion", SavedPreferences.dnaFusion, true, true, false);
@@ -1212,7 +1208,7 @@ public class MenuBase : MonoBehaviour {
                                 // Turning off "lyokoOnStartup" also turns off autoconnexion,
                                 // autoconnexion to the virtual heart and Aelita on Lyoko by
                                 // toggling their buttons once each. This needs the buttons for
-                                // cases 3, 4 and 5 to have been handled earlier so that their
+                                // cases 3, 4 and 13 to have been handled earlier so that their
                                 // static references are set.
                                 if (SavedPreferences.lyokoOnStartup.currentValue == 0)
                                 {
@@ -1228,7 +1224,7 @@ public class MenuBase : MonoBehaviour {
                                     // on desactiva autoco cv
                                     if (SavedPreferences.autoConnexionCoeurVirtuel.currentValue == 1)
                                     {
-                                        autoCoCoeurVBL.actionB(blAction, "autoconnexionCoeurVirtuel", SavedPreferences.autoConnexionCoeurVirtuel, true, true, false);
+                                        autoCoCoeurVBL.actionB(blAction, "autoconnexionCv", SavedPreferences.autoConnexionCoeurVirtuel, true, true, false);
                                     }
 
                                     // on desactive aelita lyk
@@ -1289,6 +1285,7 @@ public class MenuBase : MonoBehaviour {
                         {
                             bl.setOnOff();
                             bl.actionB(blAction, "autoconnexionCv", SavedPreferences.autoConnexionCoeurVirtuel, true, true, false);
+                            autoCoCoeurVBL = bl;
                         }
                         break;
                     case 14: // MATERCODE CARTHAGE

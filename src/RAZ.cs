@@ -205,6 +205,7 @@ public class RAZ : MonoBehaviour {
         FactoryGuide.razAll();
         RealObjectif.razAll();
         CombatScene.razAll();
+        ActionsCombat.liste.Clear();
         ActionsF.television.razAll();
         LyokoFX.razAll();
         // Must stay the last step so Update loops resume only after everything is reset.

@@ -12,8 +12,8 @@ public static class VarG
 	public static bool debugBETA = false;
 	public static bool debugVisible = false;
 
-	// Indexed by SavedPreferences.langageID, in the order of the localisation columns.
-	public static List<string> langagesListe = new List<string> { "fr", "en", "it", "es", "pl", "pt" };
+	// Indexed by SavedPreferences.langageID (the flags' ids); id 1 is French, as MenuBase's site link reads it.
+	public static List<string> langagesListe = new List<string> { "en", "fr", "it", "es", "pl", "pt" };
 	// The default langageID is 0; the first launch lets the player pick a flag.
 	public static string langage = langagesListe[0];
 

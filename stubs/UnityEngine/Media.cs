@@ -88,6 +88,8 @@ namespace UnityEngine
 		bool playing, first;
 		int generation;
 		public float speed { get; set; } = 1f;
+		// the controller's entry state (the scene table names it): it plays from its start each time the Animator comes on
+		public string defaultState;
 
 		// without a time, playing the state that already plays goes on from where it is (as Unity's -Infinity)
 		public void Play(string stateName) => Play(stateName, -1, float.NegativeInfinity);

@@ -1,5 +1,5 @@
 // Stands in for the Unity engine's Resources: prefabs and sprite sheets come from the plain table Data/resources.json
-// ({"prefabs": {"path": ["Component", ...]}, "spritesheets": {"path": frameCount}}); other assets are blank placeholders.
+// ({"prefabs": {"path": ["Component", ...]}, "spritesheets": {"path": frameCount or ["frame name", ...]}}); other assets are blank placeholders.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,7 +11,7 @@ namespace UnityEngine
 	public static class Resources
 	{
 		static Dictionary<string, string[]> prefabs;
-		static Dictionary<string, int> sheets;
+		static Dictionary<string, string[]> sheets;
 		static readonly Dictionary<(string, Type), Object> loaded = new Dictionary<(string, Type), Object>();
 		static readonly Dictionary<string, Sprite[]> sheetSprites = new Dictionary<string, Sprite[]>();
 		static readonly Dictionary<string, Type> typeByName = new Dictionary<string, Type>();
@@ -19,7 +19,7 @@ namespace UnityEngine
 		static void LoadTable()
 		{
 			if (prefabs != null) return;
-			prefabs = new Dictionary<string, string[]>(); sheets = new Dictionary<string, int>();
+			prefabs = new Dictionary<string, string[]>(); sheets = new Dictionary<string, string[]>();
 			var f = Path.Combine(AppContext.BaseDirectory, "Data", "resources.json");
 			try
 			{
@@ -28,7 +28,9 @@ namespace UnityEngine
 				if (doc.RootElement.TryGetProperty("prefabs", out var p))
 					foreach (var e in p.EnumerateObject()) prefabs[e.Name] = e.Value.EnumerateArray().Select(x => x.GetString()).ToArray();
 				if (doc.RootElement.TryGetProperty("spritesheets", out var s))
-					foreach (var e in s.EnumerateObject()) sheets[e.Name] = e.Value.GetInt32();
+					foreach (var e in s.EnumerateObject())
+						sheets[e.Name] = e.Value.ValueKind == JsonValueKind.Array ? e.Value.EnumerateArray().Select(x => x.GetString()).ToArray()
+							: Enumerable.Range(0, e.Value.GetInt32()).Select(i => e.Name.Substring(e.Name.LastIndexOf('/') + 1) + "_" + i).ToArray();
 			}
 			catch (Exception e) { Debug.LogError("resources.json: " + e.Message); }
 		}
@@ -60,6 +62,8 @@ namespace UnityEngine
 				g = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
 				if (!prefabs.TryGetValue(path, out var comps)) g.placeholder = true;
 				else foreach (var n in comps) { var t = FindType(n); if (t != null) g.AddComponent(t); }
+				// the prefab's contents as the start's table gives them (Engine.RegisterPrefab)
+				if (Engine.prefabBuilders.TryGetValue(path, out var build)) build(g);
 			}
 			finally { Engine.creatingPrefab--; }
 			loaded[(path, typeof(GameObject))] = g;
@@ -78,16 +82,13 @@ namespace UnityEngine
 			}
 			return o;
 		}
-		// a sprite sheet gives its frames "<sheet>_<i>"; a path not in the table gives none
+		// a sprite sheet gives its frames by the table's names, or "<sheet>_<i>" for a count; a path not in the table gives none
 		public static T[] LoadAll<T>(string path) where T : Object
 		{
 			LoadTable();
-			if (typeof(T) != typeof(Sprite) || !sheets.TryGetValue(path, out int n)) return new T[0];
+			if (typeof(T) != typeof(Sprite) || !sheets.TryGetValue(path, out var names)) return new T[0];
 			if (!sheetSprites.TryGetValue(path, out var sprites))
-			{
-				string sheet = path.Substring(path.LastIndexOf('/') + 1);
-				sheetSprites[path] = sprites = Enumerable.Range(0, n).Select(i => new Sprite { name = sheet + "_" + i }).ToArray();
-			}
+				sheetSprites[path] = sprites = names.Select(n => new Sprite { name = n }).ToArray();
 			return sprites.Cast<T>().ToArray();
 		}
 	}

@@ -20,6 +20,10 @@ namespace UnityEngine
 			if (i >= 0) scenes[i] = new KeyValuePair<string, Action>(name, build); else scenes.Add(new KeyValuePair<string, Action>(name, build));
 		}
 		public static string[] SceneNames => scenes.Select(s => s.Key).ToArray();
+		// a prefab's contents beyond its root components (lists, children in a given state): run on the template when
+		// Resources first loads it; objects made inside with CreateSceneObject belong to the template
+		internal static readonly Dictionary<string, Action<GameObject>> prefabBuilders = new Dictionary<string, Action<GameObject>>();
+		public static void RegisterPrefab(string path, Action<GameObject> build) => prefabBuilders[path] = build;
 
 		public static GameObject CreateSceneObject(string name, params Type[] components) => CreateSceneObject(name, null, components);
 		public static GameObject CreateSceneObject(string name, Transform parent, params Type[] components)
@@ -41,7 +45,7 @@ namespace UnityEngine
 			foreach (var g in objects.ToArray()) if (!g.destroyed && g.tr.m_parent == null) DestroyNow(g);
 			objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); tickers.Clear(); asyncLoads.Clear();
 			pendingScene = null; loading = false; activeScene = ""; activeIndex = -1; pendingStack.Clear(); buildDepth = 0; fixedAccum = 0;
-			Resources.ClearCache();
+			Resources.ClearCache(); unwired.Clear();
 			Input.ResetAll(); FocusedInput = null; QuitRequested = false; OpenedUrls.Clear(); AnalyticsEvents.Clear();
 			Time.ResetClock(); PlayerPrefs.Reload(); Screen.ResetState(); QualitySettings.ResetState(); Cursor.visible = true; Cursor.lockState = CursorLockMode.None;
 			EventSystems.EventSystem.current = null;
@@ -127,7 +131,7 @@ namespace UnityEngine
 			if (c.destroyed) return;
 			if (!c.awoken) { c.awoken = true; Message(c, "Awake"); }
 			if (c.destroyed || !c.go.activeInHierarchy) return;
-			if (c is Behaviour b && b.m_enabled && !b.enabledState) { b.enabledState = true; Message(c, "OnEnable"); }
+			if (c is Behaviour b && b.m_enabled && !b.enabledState) { b.enabledState = true; Message(c, "OnEnable"); if (c is Animator an && an.defaultState != null) an.Play(an.defaultState, -1, 0f); }
 		}
 		static void Activate(GameObject go)
 		{
@@ -481,13 +485,18 @@ namespace UnityEngine
 			return t == typeof(UI.Graphic) ? typeof(UI.Image) : null;
 		}
 		const int FillDepth = 3;
+		// fields the scene leaves empty (None in the inspector): the filler passes them by
+		static readonly HashSet<(Component, string)> unwired = new HashSet<(Component, string)>();
+		public static void LeaveEmpty(Component c, params string[] fields) { foreach (var f in fields) unwired.Add((c, f)); }
 		static void Fill(Component c, int depth)
 		{
 			if (depth >= FillDepth || c.destroyed) return;
 			foreach (var f in SerializedFields(c.GetType()))
 			{
-				if (!(f.GetValue(c) is null)) continue;
+				if (!(f.GetValue(c) is null) || unwired.Contains((c, f.Name))) continue;
 				var ft = f.FieldType;
+				// Unity's serializer leaves a list or array at least empty
+				if (ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) { f.SetValue(c, ft.IsArray ? Array.CreateInstance(ft.GetElementType(), 0) : Activator.CreateInstance(ft)); continue; }
 				if (!typeof(Object).IsAssignableFrom(ft)) continue;
 				if (ft == typeof(GameObject)) { f.SetValue(c, NewChild(c.go, f.Name)); continue; }
 				var ct = Concrete(ft);

@@ -1,0 +1,33 @@
+// The game scene's virtual map, superscan and XANA windows: the cameras and the 3D tower the windows find by name,
+// the towers' places, and the views' animators beside the receivers of their clip events.
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class SceneTable
+{
+    static void GameMap()
+    {
+        Obj("RTCam_Strategic", null, typeof(Camera));
+        Obj("RTCam_Superscan", null, typeof(Camera));
+        Obj("TourSuperscan", null, typeof(TourSuperscan));
+        // The towers stand apart in their territory, as the map and the superscan show them.
+        foreach (var territoire in Engine.AllObjects.Select(g => g.GetComponent<Territoire>()).Where(t => t != null).ToList())
+        {
+            var tours = territoire.GetComponentsInChildren<Tour>(true);
+            for (int i = 0; i < tours.Length; i++)
+                tours[i].transform.localPosition = new Vector3(12 * i + 3, i, 50 - 9 * i);
+        }
+        Engine.RegisterPrefab("FContentPrefab/FSuperscanPrefab", p => p.GetComponent<FSuperscanPrefab>().anim =
+            Obj("anim", p.transform, typeof(Animator), typeof(AnimationEvents)).GetComponent<Animator>());
+        // The code cracker's five digits.
+        Engine.RegisterPrefab("FContentPrefab/FCryptoSmasherPrefab", p =>
+        {
+            for (int i = 0; i < 5; i++)
+                p.GetComponent<FCryptoSmasherPrefab>().listeChiffres.Add(Obj("chiffre" + i, p.transform, typeof(Image)).GetComponent<Image>());
+        });
+        // XANA's sign and the Earth attack window: their clips close them through the view on the same object.
+        Engine.RegisterPrefab("FContentPrefab/FXanaCodePrefab", p => p.GetComponent<FXanaCodePrefab>().anm = p.AddComponent<Animator>());
+        Engine.RegisterPrefab("FContentPrefab/FXanaTerrestrePrefab", p => p.GetComponent<FXanaTerrestrePrefab>().anim = p.AddComponent<Animator>());
+    }
+}
