@@ -12,6 +12,9 @@ public static partial class SceneTable
         // The scan's clip (TransLG_scan) and the connection grid's clips play on these scene objects.
         Engine.AllObjects.Last(g => g.name == "transLG").AddComponent<Animator>();
         Engine.AllObjects.Last(g => g.name == "grillesConnexion3D").AddComponent<Animator>();
+        // The DNA analysis' 3D views dress the warrior's model.
+        foreach (var a in new[] { "analysisBasic3D", "analysisbugEarthCode3D", "analysisExchange3D", "analysisConfusion3D", "analysisFusion3D" })
+            Engine.AllObjects.Last(g => g.name == a).AddComponent<LG_3dSwap>();
         // The transfer bar's cards are dealt by their clips (carteGraph_distribute) and faded in by their CanvasGroup.
         foreach (var carte in Engine.AllObjects.Last(g => g.name == "BarreTransfert").GetComponentsInChildren<CarteGraph>(true))
         {
@@ -22,6 +25,21 @@ public static partial class SceneTable
         Engine.RegisterPrefab("FContentPrefab/FScannersPrefab", ScannersPrefab);
         Engine.RegisterPrefab("FContentPrefab/FCarteScannPrefab", CarteScannPrefab);
         Engine.RegisterPrefab("FContentPrefab/FConnexionLyokoPrefab", ConnexionLyokoPrefab);
+        Engine.RegisterPrefab("Autres/LyokoGuidePrefab", LyokoGuidePrefab);
+    }
+
+    /// <summary>A guide on Lyoko moves by its own AIPath and RVOController; its map card points back at it; its vehicle,
+    /// nesting, objectives and battle are empty until the game sets them.</summary>
+    static void LyokoGuidePrefab(GameObject root)
+    {
+        var guide = root.GetComponent<LyokoGuide>();
+        guide.AI = root.GetComponent<AIPath>();
+        guide.rvoController = root.GetComponent<Pathfinding.RVO.RVOController>();
+        guide.Mcarte = Obj("Mcarte", root.transform, typeof(SpriteRenderer), typeof(MiniCarte)).GetComponent<MiniCarte>();
+        guide.Mcarte.linkedGuide = guide;
+        guide.Mcarte.linkedPoint = guide;
+        guide.Mcarte.hasLinkedGuide = true;
+        Engine.LeaveEmpty(guide, "nestedIN", "_currentVehicule", "objectif", "objectifAlternatif", "currentCombatScene", "territoire");
     }
 
     /// <summary>The nine slots (0-4 warriors; 5 sectors, 6 devirt, 7 diffvirt, 8 virt), the three scanner cameras and

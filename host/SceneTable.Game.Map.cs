@@ -18,6 +18,13 @@ public static partial class SceneTable
             for (int i = 0; i < tours.Length; i++)
                 tours[i].transform.localPosition = new Vector3(12 * i + 3, i, 50 - 9 * i);
         }
+        // The places of the units grouped in a guide (XANA's monsters come in groups).
+        var grouping = Obj("Grouping", null, typeof(Grouping)).GetComponent<Grouping>();
+        for (int i = 0; i < 8; i++)
+        {
+            grouping.offsetListLOAD.Add(Obj("offset" + i, grouping.transform).transform);
+            grouping.offsetListLOAD[i].localPosition = new Vector3(1.5f * (i % 3 - 1), 0, 1.5f * (i / 3));
+        }
         Engine.RegisterPrefab("FContentPrefab/FSuperscanPrefab", p => p.GetComponent<FSuperscanPrefab>().anim =
             Obj("anim", p.transform, typeof(Animator), typeof(AnimationEvents)).GetComponent<Animator>());
         // The code cracker's five digits.
@@ -25,6 +32,17 @@ public static partial class SceneTable
         {
             for (int i = 0; i < 5; i++)
                 p.GetComponent<FCryptoSmasherPrefab>().listeChiffres.Add(Obj("chiffre" + i, p.transform, typeof(Image)).GetComponent<Image>());
+        });
+        // The satellites' places on the control map, and the meteors' traces, each its own.
+        Engine.RegisterPrefab("FContentPrefab/FSatControlPrefab", p => p.GetComponent<FSatControlPrefab>().CrdSats =
+            Enumerable.Range(0, 9).Select(i => Obj("sat" + i, p.transform).transform).ToList());
+        Engine.RegisterPrefab("FContentPrefab/FSatPlanifPrefab", p =>
+        {
+            foreach (var f in typeof(FSatPlanifPrefab).GetFields().Where(f => f.FieldType == typeof(TracePoints) || f.Name.StartsWith("courseAsteroide")))
+            {
+                var trace = Obj(f.Name, p.transform, typeof(TracePoints));
+                f.SetValue(p.GetComponent<FSatPlanifPrefab>(), f.FieldType == typeof(GameObject) ? trace : trace.GetComponent<TracePoints>());
+            }
         });
         // XANA's sign and the Earth attack window: their clips close them through the view on the same object.
         Engine.RegisterPrefab("FContentPrefab/FXanaCodePrefab", p => p.GetComponent<FXanaCodePrefab>().anm = p.AddComponent<Animator>());

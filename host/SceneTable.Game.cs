@@ -1,10 +1,12 @@
 // The scene table's game scene: the stage with GameScene, the objects its start-up reads and those found by name.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Pathfinding;
+using Pathfinding.RVO;
 
 public static partial class SceneTable
 {
@@ -30,9 +32,9 @@ public static partial class SceneTable
         Named("FiltreTransition").SetActive(false);
 
         var game = Obj("GameScene", null, typeof(ColorParameters), typeof(OptimizationManager), typeof(GameScene)).GetComponent<GameScene>();
-        game.scanographes3D_LOAD = new System.Collections.Generic.List<Scanographe3D>();
-        game.targetTextureBattleCamLOAD = new System.Collections.Generic.List<RenderTexture>();
-        game.targetTextureBattleCARDSCamLOAD = new System.Collections.Generic.List<RenderTexture>();
+        game.scanographes3D_LOAD = new List<Scanographe3D>();
+        game.targetTextureBattleCamLOAD = new List<RenderTexture>();
+        game.targetTextureBattleCARDSCamLOAD = new List<RenderTexture>();
         game.mainCamMENU = Obj("MainCameraMENU", null, typeof(Camera)).GetComponent<Camera>();
         Obj("RTCam_IFSCL", null, typeof(Camera));
         Obj("EventSystem", null, typeof(EventSystem));
@@ -41,12 +43,15 @@ public static partial class SceneTable
         var haut = Obj("InterfaceBoutonsHaut", null, typeof(CanvasGroup), typeof(InterfaceBoutonsHaut)).GetComponent<InterfaceBoutonsHaut>();
         foreach (var b in upperButtons)
             haut.buttons.Add(Obj(b, haut.transform, typeof(UpperButton)).GetComponent<UpperButton>());
-        // The loader: its clip (ChargeurAnm) plays when LancerInterface turns it on and steps the start-up.
+        // The loader, off in the scene: its clip (ChargeurAnm) plays when LancerInterface turns it on and steps the start-up.
         game.chargeurLoad = Obj("chargeur", null, typeof(Animator), typeof(ChargeurCLP));
         game.chargeurLoad.GetComponent<Animator>().defaultState = "ChargeurAnm";
-        game.menuPause = Obj("MenuPause", null, typeof(MenuBase)).GetComponent<MenuBase>();
-        Obj("ObjectiveLineLoad", null, typeof(ObjectiveLine));
-        Obj("lyoko3D", null, typeof(Lyoko3D));
+        game.chargeurLoad.SetActive(false);
+        game.menuPause = MenuObjects("MenuPause", null);
+        // The 3D stage (Lyoko, its territories, the objective line) stays off until startGame turns it on.
+        game.stage3D_LOAD = Obj("stage3D", null);
+        Obj("ObjectiveLineLoad", game.stage3D_LOAD.transform, typeof(ObjectiveLine));
+        Obj("lyoko3D", game.stage3D_LOAD.transform, typeof(Lyoko3D));
         Obj("A*Pathfinding", null, typeof(AstarPath), typeof(TileHandlerHelper));
 
         // The render cameras: OptimizationManager switches their target textures, the windows find them by name.
@@ -95,17 +100,32 @@ public static partial class SceneTable
         // The five territories of Lyoko, each with its ten towers (Territoire.initialisation numbers them).
         foreach (var t in territoires)
         {
-            var territoire = Obj("GetTerritoire" + t, null, typeof(Territoire));
+            var territoire = Obj("GetTerritoire" + t, game.stage3D_LOAD.transform, typeof(Territoire));
             for (int i = 0; i < 10; i++)
             {
                 var tour = Obj("tour", territoire.transform, typeof(MeshRenderer), typeof(Tour)).GetComponent<Tour>();
                 tour.miniCarteT = Obj("miniCarteT", tour.transform, typeof(SpriteRenderer), typeof(MiniCarteTour)).GetComponent<MiniCarteTour>();
             }
         }
+        // The factory's and Replika's guides move by the AIPath and RVOController on their own object.
+        Engine.RegisterPrefab("Autres/FactoryGuidePrefab", root =>
+        {
+            var guide = root.GetComponent<FactoryGuide>();
+            guide.AI = root.GetComponent<AIPath>();
+            guide.rvoController = root.GetComponent<RVOController>();
+        });
+        Engine.RegisterPrefab("Autres/ReplikaGuidePrefab", root =>
+        {
+            var guide = root.GetComponent<ReplikaGuide>();
+            guide.AI = root.GetComponent<AIPath>();
+            guide.rvoController = root.GetComponent<RVOController>();
+        });
         GameLyoko();
         GameMap();
         GamePrograms();
         GameCity();
+        GameEnd();
+        GameConsole();
         optim.RTCamVmap = Named("RTCam_Strategic");
         optim.RTCamSuperscan = Named("RTCam_Superscan");
     }

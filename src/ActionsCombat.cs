@@ -201,9 +201,10 @@ public class ActionsCombat : ActionsF
             {
                 // The window is marked non-recyclable before it opens, so it cannot be picked
                 // twice.
+                // The fighters join before it opens: its opening drops their com cards.
                 liste[i].recyclable = false;
-                liste[i].execution(true);
                 liste[i].graph.combatScene.initNewBattle(executant, opposant);
+                liste[i].execution(true);
                 break;
             }
         }

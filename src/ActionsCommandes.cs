@@ -1227,7 +1227,7 @@ public class ActionsCommandes : ActionsF
 					break;
 				case "telephone":
 				case "phone":
-				case "téléfono":
+				case "telefono":
 					if (orders.Count == 1)
 					{
 						ActionsF.telephone.executeOrClose();
@@ -1449,7 +1449,7 @@ public class ActionsCommandes : ActionsF
 					}
 					else if (orders.Count == 2 && mot1 != string.Empty)
 					{
-						if (ActionsF.satControl.trySelectSat(mot1))
+						if (!ActionsF.satControl.trySelectSat(mot1))
 						{
 							commandNotFound = false;
 						}

@@ -11,9 +11,9 @@ public class OtherCommands : MonoBehaviour
 
 	
 	/// <summary>
-	/// Dispatches one typed console command. Matching is exact and case-sensitive, so
-	/// "hopperEncrypt" and "setAsLost" only fire when typed with those capitals. Unknown input
-	/// falls through every case and does nothing, with no error message.
+	/// Dispatches one typed console command, already normalised by the console (lower case, "'"
+	/// folded to "."). Unknown input falls through every case and does nothing, with no error
+	/// message.
 	/// </summary>
 	public static void clavierCMD( string cmd )
 	{
@@ -63,7 +63,7 @@ public class OtherCommands : MonoBehaviour
 			// Themed replies below have no debug or mission guard and answer in every build and
 			// mode.
 			case "dontblink":
-			case "don'tblink":
+			case "don.tblink":
 				MSG.aff2( "don't ever blink, blink and you're dead", MSGcolor.blue ) ;
 				break ;
 			#endregion
@@ -893,7 +893,7 @@ public class OtherCommands : MonoBehaviour
 				}
 
 				break ;
-			case "hopperEncrypt":
+			case "hopperencrypt":
 				if ( VarG.debug )
 				{
 					ActionsF.hopperEncrypt.execution( true ) ;
@@ -955,7 +955,7 @@ public class OtherCommands : MonoBehaviour
 				}
 
 				break ;
-			case "setAsLost":
+			case "setaslost":
 				if ( VarG.debug )
 				{
 					foreach ( LyokoGuerrier item in LyokoGuerrier.liste )

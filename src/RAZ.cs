@@ -175,6 +175,7 @@ public class RAZ : MonoBehaviour {
         BarreTransfert.raz(true);
         Scanner.vraieRAZ_all();
         ActionsComCarte.razLock();
+        ActionsF.climSc.razClim();
         EnergieFournisseur.razALL();
         Supercalculateurs.razALL();
         ActionsF.energieTransfert.raz();
@@ -186,7 +187,6 @@ public class RAZ : MonoBehaviour {
         ActionsResolve.razAll();
         ActionsAnomalie.razAll();
         Fenetre.razAll();
-        ActionsF.climSc.razClim();
         ActionsF.connexionLyoko.raz();
         Debug.Log("<color=orange>RAZ_dernièreEtape</color>");
         EnergieNeeder.razALL();

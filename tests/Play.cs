@@ -26,6 +26,7 @@ public sealed class Play : IDisposable
     /// <summary>A new start of the program on the same data folder.</summary>
     public void Restart(string scene)
     {
+        LeaveGame();
         Engine.Start(scene);
         Engine.RunFrames(1);
     }
@@ -47,8 +48,17 @@ public sealed class Play : IDisposable
 
     public T Find<T>() where T : Component => UnityEngine.Object.FindObjectOfType<T>();
 
+    /// <summary>The program leaves a loaded game through the game's own reset, as every way out of GameScene does
+    /// (FiltreTransition.filtreEndTransition): the game's statics are then as a new entry into the game finds them.</summary>
+    static void LeaveGame()
+    {
+        if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "GameScene" && ActionsF.allActionsLoaded)
+            RAZ.by_restart();
+    }
+
     public void Dispose()
     {
+        LeaveGame();
         Engine.Reset();
         Console.SetOut(console);
         try { Directory.Delete(Folder, true); } catch (IOException) { }

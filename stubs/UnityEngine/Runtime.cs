@@ -353,7 +353,8 @@ namespace UnityEngine
 					fixedAccum += Time.deltaTime;
 					while (fixedAccum >= Time.fixedDeltaTime) { fixedAccum -= Time.fixedDeltaTime; RunMessage(mbs, "FixedUpdate"); }
 				}
-				RunMessage(mbs, "Update");
+				// a behaviour that comes on during the Update pass gets its first Update next frame, as in Unity
+				RunMessage(mbs.Where(mb => mb.isActiveAndEnabled).ToArray(), "Update");
 				RunInvokes();
 				foreach (var co in coroutines.ToArray()) if (!co.done && Ready(co)) Step(co);
 				foreach (var t in tickers.ToArray()) if (t is Behaviour b ? !b.destroyed && b.isActiveAndEnabled : !((Object)t).destroyed) t.Tick();
@@ -547,6 +548,8 @@ namespace UnityEngine
 			{
 				root = CloneTree(src, map, pairs);
 				foreach (var p in pairs) CopyFields(p.Key, p.Value, map);
+				// a field the original leaves empty stays empty in the copy (a prefab's None references)
+				foreach (var u in unwired.Where(u => map.ContainsKey(u.Item1)).ToList()) unwired.Add(((Component)map[u.Item1], u.Item2));
 				root.name = src.name + "(Clone)";
 				if (pos.HasValue) root.tr.position = pos.Value;
 				if (rot.HasValue) root.tr.rotation = rot.Value;
