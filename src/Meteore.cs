@@ -119,7 +119,7 @@ public class Meteore {
 				}else{
 					m.comptereboursseconde -= Time.deltaTime;
 				}
-				if( ActionsF.satPlanif.selectMeteoreID == m.idM ) {
+				if( Meteore.liste[ActionsF.satPlanif.selectMeteoreID] == m ) {
 					ActionsF.satPlanif.majDecompteAnimation();
 				}
 			} else {
@@ -129,7 +129,7 @@ public class Meteore {
                 {
                     m.finir();
                 }
-				if( ActionsF.satPlanif.selectMeteoreID == m.idM ) {
+				if( Meteore.liste[ActionsF.satPlanif.selectMeteoreID] == m ) {
 					ActionsF.satPlanif.majDecompteAnimation();
 				}
 			}

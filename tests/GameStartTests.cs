@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+public class GameStartTests
+{
+    [Fact]
+    public void QuickGameBootsTheInterfaceThenTheTutorialOrTheConsole()
+    {
+        using var play = PreferencesTests.Start("MenuScene");
+        play.Do("frames 10", "click line2.OnPointerClick", "frames 200");
+        Assert.Equal("GameScene", SceneManager.GetActiveScene().name);
+        Assert.Contains(MSG.getWord("clickToContinue"), play.Show());
+        Assert.False(GameScene.initEnd);
+
+        play.Do("key Return", "frames 400");
+        Assert.True(GameScene.initEnd);
+        Assert.Equal(85, Fenetre.liste.Count);
+        Assert.Equal(3000, Camps.xana.energieMANAGER.tauxACTUEL);
+        Assert.Equal(50, Tour.liste.Count);
+        Assert.True(ActionsF.connexionLyoko.etatConnexion);
+        Assert.Contains("texte: " + MSG.getSentence("tutoOnboarding0").Substring(0, 20), play.Show());
+        Assert.False(ActionsF.commandes.isOpen());
+        float gameTime = VarG.gameTime;
+        play.Do("frames 60");
+        Assert.Equal(gameTime + 60 * Time.unscaledDeltaTime, VarG.gameTime, 3);
+        Assert.DoesNotContain("Error:", play.Log.ToString());
+
+        // The tutorial skipped is saved: the next entry into the game opens the console and the city menu instead.
+        ActionsF.journalJeremie.forgetCurrentTuto();
+        play.Restart("GameScene");
+        play.Do("frames 400");
+        Assert.True(ActionsF.commandes.isOpen() && ActionsF.kadikeon.isOpen());
+        var shown = play.Show();
+        Assert.Contains("explication: " + MSG.getSentence("commandesintro"), shown);
+        Assert.Contains("- " + MSG.getWord("initTerminer"), shown);
+        Assert.DoesNotContain("Error:", play.Log.ToString());
+    }
+}
