@@ -29,7 +29,10 @@ public static class Commands
                 if (Engine.FocusedInput == null)
                     output.WriteLine("no input field has the focus");
                 else
+                {
                     Engine.FocusedInput.text += rest;
+                    Engine.FocusedInput.MoveTextEnd(false);
+                }
                 break;
             case "show": Show(output); break;
             case "quit": return false;

@@ -9,7 +9,8 @@ public static class Program
     {
         SceneTable.Register();
         Engine.Start(args.Length > 0 ? args[0] : "LauncherScene");
-        Engine.RunFrames(1);
+        // Half a second passes before a person's first command, as in the engine's player.
+        Engine.RunFrames(30);
         string line;
         while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
         {

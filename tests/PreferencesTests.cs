@@ -16,6 +16,7 @@ public class PreferencesTests
     internal static void FreshStart()
     {
         foreach (var level in LevelPreference.liste) level.resetValue();
+        foreach (var key in FKeyCommandes.liste) key.nom = "";
         VarG.langage = VarG.langagesListe[0];
     }
 
