@@ -2201,7 +2201,7 @@ public class LyokoGuide : LyokoElement {
     }
 
     public void verifApparence() {
-        if (lgType == LgTypes.LyokoGuerrier && LyokoGuerrier.getByName(nom).controleXana) {
+        if (lgType == LgTypes.LyokoGuerrier && nom != "clone_aelita" && LyokoGuerrier.getByName(nom).controleXana) {
             SetApparence("purple_1", "purple", "purple", "symbole_" + nom);
         } else if (camp == CampEnum.xana) {
             if (nom == "clone_polymorphe") {

@@ -20,6 +20,7 @@ public sealed class Play : IDisposable
         if (!registered) { SceneTable.Register(); registered = true; }
         Console.SetOut(Log);
         Engine.DataFolder = Folder;
+        Engine.Seed = 1;
         Restart(scene);
     }
 

@@ -188,7 +188,9 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static readonly System.Random rng = new System.Random();
+		static System.Random rng = new System.Random();
+		// A start with Engine.Seed set draws the same numbers each time (the tests); otherwise they vary.
+		internal static void Seed(int? seed) => rng = seed.HasValue ? new System.Random(seed.Value) : new System.Random();
 		public static float Range(float min, float max) => min + (float)rng.NextDouble() * (max - min);
 		// the upper bound is excluded, as Unity's int Range
 		public static int Range(int min, int max) => max <= min ? min : rng.Next(min, max);

@@ -40,6 +40,8 @@ namespace UnityEngine
 		public static void Start(string sceneName) { Reset(); LoadSceneNow(sceneName, true); }
 
 		public static event Action Resetting;
+		/// <summary>When set, every start draws the same random numbers.</summary>
+		public static int? Seed { get; set; }
 		public static void Reset()
 		{
 			foreach (var g in objects.ToArray()) if (!g.destroyed && g.tr.m_parent == null) DestroyNow(g);
@@ -47,7 +49,7 @@ namespace UnityEngine
 			pendingScene = null; loading = false; activeScene = ""; activeIndex = -1; pendingStack.Clear(); buildDepth = 0; fixedAccum = 0;
 			Resources.ClearCache(); unwired.Clear();
 			Input.ResetAll(); FocusedInput = null; QuitRequested = false; OpenedUrls.Clear(); AnalyticsEvents.Clear();
-			Time.ResetClock(); PlayerPrefs.Reload(); Screen.ResetState(); QualitySettings.ResetState(); Cursor.visible = true; Cursor.lockState = CursorLockMode.None;
+			Time.ResetClock(); Random.Seed(Seed); PlayerPrefs.Reload(); Screen.ResetState(); QualitySettings.ResetState(); Cursor.visible = true; Cursor.lockState = CursorLockMode.None;
 			EventSystems.EventSystem.current = null;
 			Resetting?.Invoke();
 		}
