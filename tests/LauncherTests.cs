@@ -39,4 +39,24 @@ public class LauncherTests
         play.Do("click LauncherScene.forceCloseDropdown drpR", "frames 1");
         Assert.False(launcher.cover.activeSelf);
     }
+
+    [Fact]
+    public void AnIniFileKeepsTheChoicesWhenTheLauncherSavesAsIni()
+    {
+        using var play = new Play("LauncherScene");
+        play.Find<LauncherScene>().saveAs = LauncherScene.saveFormat.iniFile;
+        play.Do("click LauncherScene.SetResolution 2", "click LauncherScene.SetQuality 3", "click LauncherScene.SetWindowedMode");
+        var ini = System.IO.File.ReadAllLines(Application.dataPath + "/QualitySettings.ini");
+        Assert.Equal("Windowed Mode=1", ini[0]);
+        Assert.Equal("Resolution(widthxheight)=" + Screen.resolutions[2].width + "x" + Screen.resolutions[2].height, ini[1]);
+        Assert.Equal("graphicsSelected=3", ini[2]);
+
+        Engine.Start("LauncherScene");
+        var launcher = play.Find<LauncherScene>();
+        launcher.saveAs = LauncherScene.saveFormat.iniFile;
+        Engine.RunFrames(1);
+        Assert.Equal(QualitySettings.names[3], launcher.currentQualityText.text);
+        Assert.Equal(Screen.resolutions[2].width, launcher.wantedResX);
+        Assert.True(launcher.windowedModeToggle.isOn);
+    }
 }

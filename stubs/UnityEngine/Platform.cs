@@ -136,10 +136,12 @@ namespace UnityEngine
 				return (string[])m_names.Clone();
 			}
 		}
-		public static int GetQualityLevel() { if (level < 0) level = names.Length - 1; return level; }
+		// the player keeps the level chosen in its own preferences, so the next start begins with it
+		const string Key = "UnityGraphicsQuality";
+		public static int GetQualityLevel() { if (level < 0) level = PlayerPrefs.HasKey(Key) ? PlayerPrefs.GetInt(Key) : names.Length - 1; return level; }
 		public static void SetQualityLevel(int index) => SetQualityLevel(index, true);
 		// out of range is ignored, as Unity does
-		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { if (index >= 0 && index < names.Length) level = index; }
+		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { if (index >= 0 && index < names.Length) PlayerPrefs.SetInt(Key, level = index); }
 		internal static void ResetState() { level = -1; }
 	}
 
