@@ -47,7 +47,9 @@ public static partial class SceneTable
         {
             var button = Obj(type.ToString() + i, menu.transform, typeof(BtnCom)).GetComponent<BtnCom>();
             button.index = i;
+            // The gauge sweeps again each time it is shown.
             button.jaugeQTE = Obj("jaugeQTE", button.transform, typeof(Animator), typeof(JaugeQTE)).GetComponent<JaugeQTE>();
+            button.jaugeQTE.GetComponent<Animator>().defaultState = "gaugeQTE";
             menu.btnList.Add(button);
         }
         return menu;

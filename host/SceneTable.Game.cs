@@ -101,10 +101,25 @@ public static partial class SceneTable
         foreach (var t in territoires)
         {
             var territoire = Obj("GetTerritoire" + t, game.stage3D_LOAD.transform, typeof(Territoire));
+            // The sector's ground, which the code's raycasts look for; the towers stand in a ring on it.
+            Obj("sol", territoire.transform, typeof(Collider)).layer = LayerMask.NameToLayer("territoireVmap");
             for (int i = 0; i < 10; i++)
             {
                 var tour = Obj("tour", territoire.transform, typeof(MeshRenderer), typeof(Tour)).GetComponent<Tour>();
+                tour.transform.localPosition = Quaternion.Euler(0, 36 * i, 0) * new Vector3(0, 0, 100);
                 tour.miniCarteT = Obj("miniCarteT", tour.transform, typeof(SpriteRenderer), typeof(MiniCarteTour)).GetComponent<MiniCarteTour>();
+            }
+        }
+        // The spots around a tower or a warrior where a virtualised warrior lands, and around a warrior going back up.
+        foreach (var config in new[] { typeof(VirtTargetConfig), typeof(BackToSurfaceTargetConfig) })
+        {
+            var spots = Obj(config.Name, null, config);
+            var list = (System.Collections.Generic.List<Transform>)config.GetField("offsetListLOAD").GetValue(spots.GetComponent(config));
+            foreach (var offset in new[] { new Vector3(4, 0, 0), new Vector3(-4, 0, 0), new Vector3(0, 0, 4), new Vector3(0, 0, -4) })
+            {
+                var spot = Obj("spot", spots.transform).transform;
+                spot.localPosition = offset;
+                list.Add(spot);
             }
         }
         // The factory's and Replika's guides move by the AIPath and RVOController on their own object.

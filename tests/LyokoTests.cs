@@ -84,6 +84,7 @@ public class LyokoTests
         Assert.Contains("nomTarget: odd", play.Show());
         Assert.True(VarG.odd.isVirt());
         Assert.Equal(VarG.montagne, VarG.odd.getGuide().getTerritoire());
+        Assert.InRange(Vector3.Distance(VarG.montagne.listeTours[2].transform.position, VarG.odd.getGuide().transform.position), 1f, 10f);
         Assert.Equal(virts + 1, EndGameStats.nbVirt);
         Assert.Null(Scanner.getScannerByName("odd"));
 

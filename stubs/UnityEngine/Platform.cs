@@ -1,5 +1,5 @@
 // Stands in for the Unity engine's player services: Time, Input, Debug, Application, Screen, QualitySettings,
-// Cursor, PlayerPrefs, LayerMask and Physics (no physics: raycasts hit nothing).
+// Cursor, PlayerPrefs, LayerMask and Physics (no physics engine: a collider is a flat ground at its height).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -180,6 +180,7 @@ namespace UnityEngine
 	{
 		// Unity's built-in layers, then each new name takes the next free user layer
 		static readonly List<string> layers = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "" };
+		public static int NameToLayer(string name) { int m = GetMask(name); for (int i = 0; i < 32; i++) if (m == 1 << i) return i; return -1; }
 		public static int GetMask(params string[] names)
 		{
 			int m = 0;
@@ -201,6 +202,22 @@ namespace UnityEngine
 	}
 	public static class Physics
 	{
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default; return false; }
+		// Each enabled collider on an active object is a flat ground at its object's height, unbounded.
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
+		{
+			hitInfo = default;
+			var dir = direction.normalized;
+			bool found = false;
+			if (dir.y == 0) return false;
+			foreach (Collider c in Engine.FindAll(typeof(Collider)))
+			{
+				if (!c.enabled || !c.gameObject.activeInHierarchy || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
+				float t = (c.transform.position.y - origin.y) / dir.y;
+				if (t < 0 || t > maxDistance || (found && t >= hitInfo.distance)) continue;
+				hitInfo = new RaycastHit { point = origin + dir * t, distance = t, transform = c.transform };
+				found = true;
+			}
+			return found;
+		}
 	}
 }
