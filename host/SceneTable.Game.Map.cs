@@ -1,5 +1,5 @@
 // The game scene's virtual map, superscan and XANA windows: the cameras and the 3D tower the windows find by name,
-// the towers' places, and the views' animators beside the receivers of their clip events.
+// the places of grouped units, and the views' contents (lists, animators beside the receivers of their clip events).
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -11,13 +11,6 @@ public static partial class SceneTable
         Obj("RTCam_Strategic", null, typeof(Camera));
         Obj("RTCam_Superscan", null, typeof(Camera));
         Obj("TourSuperscan", null, typeof(TourSuperscan));
-        // The towers stand apart in their territory, as the map and the superscan show them.
-        foreach (var territoire in Engine.AllObjects.Select(g => g.GetComponent<Territoire>()).Where(t => t != null).ToList())
-        {
-            var tours = territoire.GetComponentsInChildren<Tour>(true);
-            for (int i = 0; i < tours.Length; i++)
-                tours[i].transform.localPosition = new Vector3(12 * i + 3, i, 50 - 9 * i);
-        }
         // The places of the units grouped in a guide (XANA's monsters come in groups).
         var grouping = Obj("Grouping", null, typeof(Grouping)).GetComponent<Grouping>();
         for (int i = 0; i < 8; i++)

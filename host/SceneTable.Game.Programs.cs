@@ -1,5 +1,5 @@
-// The game scene's programs (cooling, vehicles, code console, materialisation test): the animators whose clip events
-// land on the view itself sit on the view's own object; the test's model bloc forwards its events through AnimationEvents.
+// The game scene's programs and battles: the objects their clip events land on (the battles' VS text, Odd's arrow
+// reload, the views whose animator sits on the view itself) and the com cards' menus of buttons.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;

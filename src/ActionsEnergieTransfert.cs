@@ -57,7 +57,7 @@ public class ActionsEnergieTransfert : ActionsF
     public void updateBarreEnergie()
     {
         if (isOpen())
-            graph.barreVerte.fillAmount = (float)(Camps.jeremie.energieMANAGER.tauxACTUEL / maxE);
+            graph.barreVerte.fillAmount = (float)Camps.jeremie.energieMANAGER.tauxACTUEL / maxE;
     }
 
     /// <summary>

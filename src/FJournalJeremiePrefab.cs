@@ -10,6 +10,19 @@ public class FJournalJeremiePrefab : FContentPrefab
 	[System.NonSerialized] public Jeremie3D jeremie3D;
 	[System.NonSerialized] public CarteGraph carteanim;
 
+	//les boutons du journal : étape suivante, fermeture, et la réponse à "quitter le tutoriel ?"
+	public void clicSuite() { ActionsF.journalJeremie.callSuite(true); }
+	public void clicFermer() { ActionsF.journalJeremie.callClose(); }
+	public void clicQuitter(bool oui)
+	{
+		panelQuit.SetActive(false);
+		if (oui)
+		{
+			ActionsF.journalJeremie.forgetCurrentTuto();
+			ActionsF.journalJeremie.fermer();
+		}
+	}
+
 	//crée la carte de jeu dans le journal
 	public GameObject addCG()
 	{

@@ -26,8 +26,11 @@ public class GameStartTests
         Assert.Equal(gameTime + 60 * Time.unscaledDeltaTime, VarG.gameTime, 3);
         Assert.DoesNotContain("Error:", play.Log.ToString());
 
-        // The tutorial skipped is saved: the next entry into the game opens the console and the city menu instead.
-        ActionsF.journalJeremie.forgetCurrentTuto();
+        // The journal's close button asks first; the tutorial skipped opens the console and the city menu, and is saved.
+        play.Do("click FJournalJeremiePrefab.clicFermer", "frames 10");
+        Assert.Contains("panelQuitAskTXT: " + MSG.getWord("askQuit"), play.Show());
+        play.Do("click FJournalJeremiePrefab.clicQuitter true", "frames 120");
+        Assert.True(ActionsF.commandes.isOpen() && ActionsF.kadikeon.isOpen() && !ActionsF.journalJeremie.isOpen());
         play.Restart("GameScene");
         play.Do("frames 400");
         Assert.True(ActionsF.commandes.isOpen() && ActionsF.kadikeon.isOpen());
