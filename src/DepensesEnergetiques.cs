@@ -158,9 +158,9 @@ public class EnergieFournisseur
                 ActionsAnomalie.executionMultiple("manqueEnergieEnergieNeeder_appel");
                 foreach (EnergieNeeder eNn in EnergieNeeder.liste)
                 {
-                    if (eNn.typeNeeder == "Overbike" ||
-                        eNn.typeNeeder == "Overboard" ||
-                        eNn.typeNeeder == "Overwing")
+                    if (eNn.typeNeeder == "overbike" ||
+                        eNn.typeNeeder == "overboard" ||
+                        eNn.typeNeeder == "overwing")
                     {
                         // Vehicles are dematerialised before the check below, so one is removed
                         // even when the deficit was already covered.

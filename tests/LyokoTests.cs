@@ -6,22 +6,13 @@ public class LyokoTests
     /// <summary>The game scene after the onboarding (console open, Lyoko link up at start-up), with no chance
     /// element: the commands tutorial left unread (so XANA's start-up, afterTutoCommandsMin, does not run) and the
     /// random DNA faults at virtualisation off.</summary>
-    static Play Game(bool virtualCore = false)
+    static Play Game(bool virtualCore = false) => Play.InGame(() =>
     {
-        // As the game does between two games (FiltreTransition → RAZ.by_restart).
-        if (GameScene.initEnd) RAZ.by_restart();
-        foreach (var level in LevelPreference.liste) level.resetValue();
-        var play = new Play("LauncherScene");
-        SavedPreferences.tutoOnboardingFinished.currentValue = 1;
         SavedPreferences.tutoCommandsFinished.currentValue = 0;
         SavedPreferences.dnaFusion.currentValue = 0;
         SavedPreferences.xanaDnaManipulation.currentValue = 0;
         SavedPreferences.autoConnexionCoeurVirtuel.currentValue = virtualCore ? 1 : 0;
-        XMLHandler.sauvegarderPreferences();
-        play.Restart("GameScene");
-        play.Do("frames 300");
-        return play;
-    }
+    });
 
     static void Type(Play play, params string[] commands)
     {

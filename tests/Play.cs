@@ -32,6 +32,22 @@ public sealed class Play : IDisposable
         Engine.RunFrames(1);
     }
 
+    /// <summary>A game entered after the onboarding tutorial, on preferences saved as `prefs` sets them (from their
+    /// defaults), as a player who set them in the menu would; the previous test's game is left first.</summary>
+    public static Play InGame(Action prefs)
+    {
+        if (ActionsF.allActionsLoaded)
+            RAZ.by_restart();
+        foreach (var level in LevelPreference.liste) level.resetValue();
+        var play = new Play("LauncherScene");
+        SavedPreferences.tutoOnboardingFinished.currentValue = 1;
+        prefs();
+        XMLHandler.sauvegarderPreferences();
+        play.Restart("GameScene");
+        play.Do("frames 300");
+        return play;
+    }
+
     public Play Do(params string[] lines)
     {
         foreach (var line in lines)

@@ -6,23 +6,13 @@ using Xunit;
 public class ProgramsTests
 {
     /// <summary>The game scene after the onboarding: the console, the city menu and the commands tutorial open, the cooling on.</summary>
-    static Play Game()
+    static Play Game() => Play.InGame(() =>
     {
-        // As the game leaving to its results does, so that the statics of the last test's game go.
-        if (ActionsF.allActionsLoaded)
-            RAZ.by_restart();
-        foreach (var level in LevelPreference.liste) level.resetValue();
-        var play = new Play("LauncherScene");
-        SavedPreferences.tutoOnboardingFinished.currentValue = 1;
         // No chance: XANA's start-up (left with the commands tutorial) and the DNA faults at virtualisation off.
         SavedPreferences.tutoCommandsFinished.currentValue = 0;
         SavedPreferences.dnaFusion.currentValue = 0;
         SavedPreferences.xanaDnaManipulation.currentValue = 0;
-        XMLHandler.sauvegarderPreferences();
-        play.Restart("GameScene");
-        play.Do("frames 300");
-        return play;
-    }
+    });
 
     static void Type(Play play, string command) => play.Do("type " + command, "key Return", "frames 30");
 

@@ -8,24 +8,19 @@ public class XanaMapTests
     /// <summary>A custom game after the tutorials, XANA quiet until told, the console open and the Lyoko link up.</summary>
     static Play Game(params LevelPreference[] on)
     {
-        if (ActionsF.allActionsLoaded)
-            RAZ.by_restart();
-        foreach (var level in LevelPreference.liste) level.resetValue();
         VarG.gameType_Untranslated = "customgame";
-        var play = new Play("LauncherScene");
-        SavedPreferences.tutoOnboardingFinished.currentValue = 1;
-        SavedPreferences.tutoCommandsFinished.currentValue = 1;
-        SavedPreferences.earthTroubles.currentValue = 0;
-        SavedPreferences.xanaInitiativeLevel.currentValue = 0;
-        SavedPreferences.xanaRandomMonster.currentValue = 0;
-        // Those switched on; XANA's Earth attack is drawn among those given only (none: the default ones).
-        if (on.Any(IsAttack))
-            foreach (var level in LevelPreference.liste.Where(IsAttack))
-                level.currentValue = 0;
-        foreach (var level in on) level.currentValue = 1;
-        XMLHandler.sauvegarderPreferences();
-        play.Restart("GameScene");
-        play.Do("frames 300");
+        var play = Play.InGame(() =>
+        {
+            SavedPreferences.tutoCommandsFinished.currentValue = 1;
+            SavedPreferences.earthTroubles.currentValue = 0;
+            SavedPreferences.xanaInitiativeLevel.currentValue = 0;
+            SavedPreferences.xanaRandomMonster.currentValue = 0;
+            // Those switched on; XANA's Earth attack is drawn among those given only (none: the default ones).
+            if (on.Any(IsAttack))
+                foreach (var level in LevelPreference.liste.Where(IsAttack))
+                    level.currentValue = 0;
+            foreach (var level in on) level.currentValue = 1;
+        });
         Type(play, "lyokoconnect", 200);
         Type(play, "lyokoconnect.on", 300);
         return play;
