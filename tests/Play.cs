@@ -66,11 +66,15 @@ public sealed class Play : IDisposable
     public T Find<T>() where T : Component => UnityEngine.Object.FindObjectOfType<T>();
 
     /// <summary>The program leaves a loaded game through the game's own reset, as every way out of GameScene does
-    /// (FiltreTransition.filtreEndTransition): the game's statics are then as a new entry into the game finds them.</summary>
+    /// (FiltreTransition.filtreEndTransition): the game's statics are then as a new entry into the game finds them.
+    /// A game left at its "click to continue" (no way out of it in the game) cannot be reset, its windows not built yet;
+    /// by then only the city's places have registered themselves (RealObjectif.Start), and they are let go.</summary>
     static void LeaveGame()
     {
         if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "GameScene" && ActionsF.allActionsLoaded)
             RAZ.by_restart();
+        else if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "GameScene")
+            RealObjectif.razAll();
     }
 
     public void Dispose()
