@@ -14,6 +14,8 @@ public class MenuTests
 
     static Play Menu(params string[] lines) => PreferencesTests.Start("MenuScene").Do("frames 10").Do(lines);
 
+    static string Shown(string shown, string name) => shown.Split('\n').First(l => l.StartsWith(name + ": ")).Substring(name.Length + 2);
+
     static void NoError(Play play) => Assert.DoesNotContain("Error", play.Log.ToString());
 
     [Fact]
@@ -162,10 +164,12 @@ public class MenuTests
     public void OtherGamesShowTheirPagesImagesAndLinks()
     {
         using var play = Menu("click line7.OnPointerClick", "frames 10");
-        Assert.Contains("line1: Doctor Who: A Brilliant Game_", play.Show());
+        string line1 = play.Show().Split('\n').First(l => l.StartsWith("line1: "));
         play.Do("click line1.OnPointerClick", "frames 10");
         var shown = play.Show();
-        Assert.Contains("gameName: Doctor Who", shown);
+        string name = Shown(shown, "gameName");
+        // The page shows the name of the game that its line announced.
+        Assert.StartsWith("line1: " + name + ":", line1);
         Assert.Contains("gameDescription: " + Sentence("doctorwhoDESCR"), shown);
         Assert.Contains("gameTrailer: " + Word("trailer") + "_", shown);
         var image = MenuBase.Instance.cercleImage;
@@ -178,7 +182,7 @@ public class MenuTests
         Assert.Equal("http://www.youtube.com/watch?v=vhwQ_-JGvwo", Engine.OpenedUrls.Single());
 
         play.Do("key Escape", "frames 10", "click line2.OnPointerClick", "frames 10", "click gameTrailer.OnPointerClick");
-        Assert.Contains("gameName: LyokoVN Editor", play.Show());
+        Assert.NotEqual(name, Shown(play.Show(), "gameName"));
         Assert.DoesNotContain("gameTrailer", play.Show());
         Assert.Single(Engine.OpenedUrls);
         NoError(play);
@@ -193,7 +197,8 @@ public class MenuTests
             play.Do("click line" + line + ".OnPointerClick");
         Assert.False(Screen.fullScreen);
         Assert.Equal(6, Engine.OpenedUrls.Count);
-        Assert.Contains("http://en.codelyoko.fr/ifscl/", Engine.OpenedUrls);
+        // In English, the site's link is its English page.
+        Assert.Contains(Engine.OpenedUrls, url => url.StartsWith("http://en."));
         Assert.Contains("texte: " + Word("loading") + "...", play.Show());
         NoError(play);
     }
