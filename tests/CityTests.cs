@@ -13,16 +13,8 @@ public class CityTests
     /// clean in this process.</summary>
     static void InGame(Action<Play> test, int langage = 0)
     {
-        if (ActionsF.allActionsLoaded)
-            RAZ.by_restart();
-        foreach (var level in LevelPreference.liste) level.resetValue();
         VarG.gameType_Untranslated = "customgame";
-        using var play = new Play("LauncherScene");
-        SavedPreferences.tutoOnboardingFinished.currentValue = 1;
-        SavedPreferences.langageID.currentValue = langage;
-        XMLHandler.sauvegarderPreferences();
-        play.Restart("GameScene");
-        play.Do("frames 300");
+        using var play = Play.InGame(() => SavedPreferences.langageID.currentValue = langage);
         try { test(play); }
         finally { RAZ.by_restart(); }
     }

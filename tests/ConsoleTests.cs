@@ -10,12 +10,7 @@ public class ConsoleTests
     static readonly string HelpAlreadyOpen = "- help " + Word("deja") + " " + Word("ouvert");
 
     /// <summary>The game scene started, its onboarding tutorial left by its quit button: the console opens with the focus.</summary>
-    static Play Game()
-    {
-        var play = PreferencesTests.Start("GameScene").Do("frames 400");
-        ActionsF.journalJeremie.forgetCurrentTuto();
-        return play.Do("frames 60");
-    }
+    static Play Game() => Play.OnboardingLeft();
 
     static Play Type(Play play, params string[] lines) => play.Do(lines.SelectMany(l => new[] { "type " + l, "key Return" }).ToArray());
 

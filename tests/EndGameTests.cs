@@ -12,11 +12,7 @@ public class EndGameTests
     static Play Game()
     {
         VarG.gameType_Untranslated = "customgame";
-        if (ActionsF.allActionsLoaded)
-            RAZ.by_restart();
-        var play = PreferencesTests.Start("GameScene").Do("frames 400");
-        ActionsF.journalJeremie.forgetCurrentTuto();
-        return play.Do("frames 60");
+        return Play.OnboardingLeft();
     }
 
     static Play Type(Play play, params string[] lines) => play.Do(lines.SelectMany(l => new[] { "type " + l, "key Return" }).ToArray());

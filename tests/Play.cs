@@ -48,6 +48,17 @@ public sealed class Play : IDisposable
         return play;
     }
 
+    /// <summary>A fresh game whose onboarding tutorial is skipped (the journal stays open): the console opens with
+    /// the focus.</summary>
+    public static Play OnboardingLeft()
+    {
+        if (ActionsF.allActionsLoaded)
+            RAZ.by_restart();
+        var play = PreferencesTests.Start("GameScene").Do("frames 400");
+        ActionsF.journalJeremie.forgetCurrentTuto();
+        return play.Do("frames 60");
+    }
+
     public Play Do(params string[] lines)
     {
         foreach (var line in lines)
