@@ -51,6 +51,7 @@ public static class Commands
     {
         string[] words = target.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         int dot = words[0].LastIndexOf('.');
+        if (dot < 0) throw new ArgumentException("nothing to click: " + target);
         string name = words[0].Substring(0, dot), method = words[0].Substring(dot + 1);
         string[] args = words.Skip(1).ToArray();
         var live = Engine.AllObjects.ToList();

@@ -14,8 +14,16 @@ public static class Program
         string line;
         while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
         {
-            if (!Commands.Run(line, Console.Out))
-                break;
+            // A mistyped command is answered with its reason; the game goes on.
+            try
+            {
+                if (!Commands.Run(line, Console.Out))
+                    break;
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine((e.InnerException ?? e).Message);
+            }
         }
         return 0;
     }

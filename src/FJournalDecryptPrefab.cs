@@ -10,6 +10,9 @@ public class FJournalDecryptPrefab : FContentPrefab
 {
 	public SafeCoroutine coroutineTIMERdecryptage;
 
+	//le bouton de lancement du décryptage
+	public void clicLancer() { ActionsF.journalDecrypt.verifDecryptageLancement(); }
+
 	public void startTimer()
 	{
 		coroutineTIMERdecryptage = this.StartSafeCoroutine(timerDecryptage());

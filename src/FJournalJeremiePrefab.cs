@@ -16,10 +16,11 @@ public class FJournalJeremiePrefab : FContentPrefab
 	public void clicQuitter(bool oui)
 	{
 		panelQuit.SetActive(false);
+		//le journal se ferme d'abord : le tutoriel suivant (commandes, à l'ouverture de la console) peut le rouvrir
 		if (oui)
 		{
-			ActionsF.journalJeremie.forgetCurrentTuto();
 			ActionsF.journalJeremie.fermer();
+			ActionsF.journalJeremie.forgetCurrentTuto();
 		}
 	}
 

@@ -7,4 +7,7 @@ public class FLecteurCDPrefab : FContentPrefab
 	public GameObject cdFondAppli, cdBlocBleu, cdOnde;
 	public Text cdText;
 	public Sprite fond1;
+
+	//les boutons des programmes (numéro de ProgramsTypes)
+	public void clicProgramme(int programme) { ActionsF.lecteurCD.switchprogramme((ProgramsTypes)programme); }
 }

@@ -38,6 +38,7 @@ public class Fenetre : MonoBehaviour
 	{
 		ac = a;
 		cle = Nfenetre;
+		name = Nfenetre;//chaque cadre porte le nom de sa fenêtre
 		transform.SetParent(GameScene.fenetresContainer.transform, false);
 		transform.localPosition = new Vector2(crdX, crdY);
 		content = (Instantiate(Resources.Load(REFfcp)) as GameObject).GetComponent<FContentPrefab>();

@@ -755,7 +755,8 @@ public class LyokoGuide : LyokoElement {
             // passengers are skipped.
             if (nestedIN == null || isVehicule() || camp == CampEnum.xana) {
                 bool isColliding = false;
-                foreach (LyokoGuide lgTest in liste) {
+                // A copy: a meeting can devirtualise a guide, which leaves liste (the clone, a meduse).
+                foreach (LyokoGuide lgTest in liste.ToArray()) {
                     if (this != lgTest && !lgTest.recyclable && lgTest.getTerritoire() == getTerritoire()) {
                         // Joins the proximity list under 13 units and leaves it beyond 13. The <=
                         // check keeps a unit at exactly 13 units listed.
@@ -940,7 +941,7 @@ public class LyokoGuide : LyokoElement {
                 if (nestedLG.Count > 0)
                     ActionsCombat.battleCollide(this, lgTest);
             }
-            else if (lgType == LgTypes.LyokoGuerrier && !LyokoGuerrier.getByName(nom).isInconscient()) {
+            else if (lgType == LgTypes.LyokoGuerrier && (nom == "clone_aelita" || !LyokoGuerrier.getByName(nom).isInconscient())) {
                 // A meduse whose power is idle and that controls no one: the aelita clone destroys
                 // it and ends, a rider dismounts, and anyone else comes under control after
                 // modePouvoir is picked (0 or 1).

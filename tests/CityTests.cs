@@ -188,21 +188,25 @@ public class CityTests
     [Fact]
     public void HoppersJournalDecryptsOnAJeremieTower() => InGame(play =>
     {
-        Assert.False(ActionsF.journalDecrypt.verifDecryptageLancement());
+        // The decryption window opens by a debug command; its launch button needs a tower that Jérémie holds.
+        VarG.debug = true;
+        try { Type(play, "decrypterjournal"); } finally { VarG.debug = false; }
+        play.Do("click FJournalDecryptPrefab.clicLancer");
         Assert.Contains(MSG.getWord("aucuneTourForDecrypt"), ActionsF.commandes.graph.aff.text);
-        ActionsF.journalDecrypt.execution(true);
-        play.Do("frames 30");
-        Camps.jeremie.activerTour(0);
-        Assert.False(ActionsF.journalDecrypt.verifDecryptageLancement());
+        Type(play, "energy", 100);
+        Type(play, "energy.desert.3");
+        Type(play, "energy.send", 100);
+        // Its inhibitors protect it until they are off (the cracked code's job, see XanaMapTests).
+        play.Do("click FJournalDecryptPrefab.clicLancer");
         Assert.Contains(MSG.getWord("protectionInhib"), ActionsF.commandes.graph.aff.text);
-        Tour.getByID(0).desactiverInhibiteurs();
-        Assert.True(ActionsF.journalDecrypt.verifDecryptageLancement());
-        ActionsF.journalDecrypt.decryptageTaux = 70;
-        play.Do("frames 30");
+        var tower = VarG.desert.listeTours[2];
+        tower.desactiverInhibiteurs();
+        play.Do("click FJournalDecryptPrefab.clicLancer", "frames 30");
         Assert.True(ActionsF.journalHopper.isOpen());
+        ActionsF.journalDecrypt.decryptageTaux = 70;
         play.Do("frames 1200");
         Assert.Equal(100, ActionsF.journalDecrypt.decryptageTaux);
-        Assert.True(Tour.getByID(0).isActivatedBy("hopper"));
+        Assert.True(tower.isActivatedBy("hopper"));
         Assert.False(ActionsF.journalDecrypt.graph.coroutineTIMERdecryptage.IsRunning);
         NoError(play);
     });

@@ -193,8 +193,7 @@ public class ConsoleTests
         Assert.False(ActionsF.television.isOpen());
         GameScene.switchFocusTo(ActionsF.commandes);
         Assert.Same(ActionsF.cadenas, GameScene.focusOn);
-        ActionsF.cadenas.fermer();
-        play.Do("frames 100", "key F2");
+        play.Do("click firewall.fermer", "frames 100", "key F2");
         Assert.True(ActionsF.television.isOpen());
         NoError(play);
     }

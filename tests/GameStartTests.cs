@@ -26,11 +26,21 @@ public class GameStartTests
         Assert.Equal(gameTime + 60 * Time.unscaledDeltaTime, VarG.gameTime, 3);
         Assert.DoesNotContain("Error:", play.Log.ToString());
 
-        // The journal's close button asks first; the tutorial skipped opens the console and the city menu, and is saved.
+        // The journal's close button asks first; the tutorial skipped opens the console and the city menu, and is saved;
+        // the commands tutorial follows in the journal. Skipped too, it is saved and XANA starts: a tower is taken.
         play.Do("click FJournalJeremiePrefab.clicFermer", "frames 10");
         Assert.Contains("panelQuitAskTXT: " + MSG.getWord("askQuit"), play.Show());
         play.Do("click FJournalJeremiePrefab.clicQuitter true", "frames 120");
-        Assert.True(ActionsF.commandes.isOpen() && ActionsF.kadikeon.isOpen() && !ActionsF.journalJeremie.isOpen());
+        Assert.True(ActionsF.commandes.isOpen() && ActionsF.kadikeon.isOpen() && ActionsF.journalJeremie.isOpen());
+        Assert.Contains("texte: " + MSG.getSentence("tutoCommandes0").Substring(0, 20), play.Show());
+        Assert.Equal(-1, Tour.returnActive("xana"));
+        play.Do("click FJournalJeremiePrefab.clicFermer", "click FJournalJeremiePrefab.clicQuitter true", "frames 120");
+        Assert.False(ActionsF.journalJeremie.isOpen());
+        Assert.Equal(1, SavedPreferences.tutoCommandsFinished.currentValue);
+        Assert.Contains("<tutoCommandsFinished>1</tutoCommandsFinished>", PreferencesTests.Saved());
+        Assert.NotEqual(-1, Tour.returnActive("xana"));
+        play.Do("type xana", "key Return", "frames 60");
+        Assert.DoesNotContain("Exception", play.Log.ToString());
         play.Restart("GameScene");
         play.Do("frames 400");
         Assert.True(ActionsF.commandes.isOpen() && ActionsF.kadikeon.isOpen());

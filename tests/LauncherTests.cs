@@ -59,4 +59,14 @@ public class LauncherTests
         Assert.Equal(Screen.resolutions[2].width, launcher.wantedResX);
         Assert.True(launcher.windowedModeToggle.isOn);
     }
+
+    [Fact]
+    public void TheStartAnswersAMistypedCommandAndGoesOn()
+    {
+        using var play = new Play("LauncherScene");
+        System.Console.SetIn(new System.IO.StringReader("click nowhere.fermer\nkey Nokey\nclick LauncherScene.SetQuality 2\n"));
+        Program.Main(new string[0]);
+        Assert.Contains("nothing to click: nowhere.fermer\n", play.Log.ToString());
+        Assert.Equal(2, QualitySettings.GetQualityLevel());
+    }
 }

@@ -91,8 +91,7 @@ public class ProgramsTests
         Assert.True(ActionsF.kadikeon.isOpen());
         Assert.Equal("kadikeon", ActionsF.commandes.graph.commandes.text);
         // Its window closed (its close button), the console has the focus back and runs it.
-        ActionsF.cadenas.fermer();
-        play.Do("frames 30", "key Return", "frames 30");
+        play.Do("click firewall.fermer", "frames 30", "key Return", "frames 30");
         Assert.False(ActionsF.cadenas.bloquage);
         Assert.Same(ActionsF.commandes, GameScene.focusOn);
         Assert.False(ActionsF.kadikeon.isOpen());
@@ -327,15 +326,12 @@ public class ProgramsTests
         using var play = Game();
         Virtualise(play, "aelita");
         Type(play, "cdprog");
-        // The CD player's clone program, then the clone window's confirm button.
-        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.cloneaelita);
-        play.Do("frames 30");
-        ActionsF.clonageLG.confirmerCreation();
+        Clone(play);
         // It lands on one of the spots around her.
         Assert.Equal(4f, Vector3.Distance(VarG.aelita.getGuide().transform.position, LyokoGuide.getByName("clone_aelita").transform.position), 3);
         Assert.StartsWith("- " + MSG.getWord("cloneCreate"), Console());
         int energy = Energy;
-        ActionsF.clonageLG.moveControl();
+        play.Do("click FClonageLGPrefab.clicDeplacement");
         Assert.True(ActionsF.clonageLG.deplacementAuto);
         Assert.Equal(energy - DepensesEnergetiques.iaClone.maintien, Energy);
         // Its stability loses a hundredth every 16 frames.
@@ -346,5 +342,46 @@ public class ProgramsTests
         Assert.False(ActionsF.clonageLG.isOpen());
         Assert.Equal(ProgramsTypes.nothing, ActionsF.lecteurCD.programSelected);
         Assert.StartsWith("- " + MSG.getWord("cloneTempsEcouler"), Console());
+    }
+
+    /// <summary>The CD player's clone program (the player open), then the clone window's confirm button.</summary>
+    static void Clone(Play play)
+    {
+        play.Do("click FLecteurCDPrefab.clicProgramme " + (int)ProgramsTypes.cloneaelita, "frames 30", "click FClonageLGPrefab.clicConfirmer");
+        Assert.NotNull(LyokoGuide.getByName("clone_aelita"));
+    }
+
+    [Fact]
+    public void ACloneAliveEndsWithAReturnToThePastAMonsterOrTheGame()
+    {
+        using var play = Game();
+        Virtualise(play, "aelita");
+        Type(play, "cdprog");
+        Clone(play);
+        Type(play, "rvlp");
+        play.Do("frames 30");
+        Type(play, "rvlp.10");
+        Type(play, "rvlp.exe");
+        play.Do("frames 1100");
+        Assert.Null(LyokoGuide.getByName("clone_aelita"));
+        // A monster that meets the clone, Aelita gone, ends it at once.
+        Virtualise(play, "aelita");
+        Type(play, "cdprog");
+        Clone(play);
+        foreach (var command in new[] { "aelita.devirt", "devirt.exe" })
+            play.Do("type " + command, "key Return", "frames 150");
+        LyokoGuide.create("block", CRDManager.c(LyokoGuide.getByName("clone_aelita")), 0, true);
+        Until(play, () => LyokoGuide.getByName("clone_aelita") == null);
+        Assert.False(ActionsF.clonageLG.isOpen());
+        // Alive when the game ends (the link window closed, as Virtualise opens it): the restart from Results
+        // finds nothing left of it.
+        Type(play, "link");
+        Virtualise(play, "aelita");
+        Clone(play);
+        Type(play, "quit");
+        play.Do("frames 300", "click Results.btnToRestart", "frames 120", "key Escape", "frames 400");
+        Assert.True(GameScene.initEnd);
+        Assert.Null(LyokoGuide.getByName("clone_aelita"));
+        Assert.DoesNotContain("Exception", play.Log.ToString());
     }
 }
