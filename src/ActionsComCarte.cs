@@ -836,7 +836,7 @@ public class ActionsComCarte : ActionsF
 							}
 							else if(guideCible.blocageATT == 2)
 							{
-								afficherblocTXT(guideCible.nom +" "+ MSG.getWord("blocSupersmoke"));
+								afficherblocTXT(guideCible.nom +" "+ MSG.getWord("blocSuperSmoke"));
 							}
 							else if(guideCible.blocageATT == 4)
 							{

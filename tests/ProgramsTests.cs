@@ -334,6 +334,7 @@ public class ProgramsTests
         play.Do("click FClonageLGPrefab.clicDeplacement");
         Assert.True(ActionsF.clonageLG.deplacementAuto);
         Assert.Equal(energy - DepensesEnergetiques.iaClone.maintien, Energy);
+        Assert.StartsWith("- clone's automatic movement enabled", Console());
         // Its stability loses a hundredth every 16 frames.
         play.Do("frames 1500");
         Assert.True(ActionsF.clonageLG.isOpen());

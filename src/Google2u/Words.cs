@@ -9,8 +9,8 @@ namespace Google2u
 	/// the French, English, Italian, Spanish, Polish and Portuguese texts, in that argument order.
 	/// Three parallel lists describe the keys: the rowIds enum, the rowNames array and the Rows
 	/// list. They must agree in length and order, because every lookup turns a key into an int and
-	/// uses it as the index into Rows. With the data below, each list holds 663 entries, numbered 0
-	/// to 662.
+	/// uses it as the index into Rows. With the data below, each list holds 670 entries, numbered 0
+	/// to 669.
 	/// </summary>
 	public sealed class Words : IGoogle2uDB
 	{
@@ -768,12 +768,19 @@ namespace Google2u
 			hint, 
 			loadingComplete, 
 			clickToContinue, 
+			targetUnreacheable, 
+			activMoveClone, 
+			virt, 
+			decryptDejaStart, 
+			procDevirtImpo, 
+			AucunVirt, 
+			locEnCours, 
 			/// <summary>
-			/// Last member, value 662. Rows.Count is one more (663), so every declared member
+			/// Last member, value 669. Rows.Count is one more (670), so every declared member
 			/// indexes inside the list. The closing brace sits on this line, so a member appended
 			/// after this one needs a comma added here.
 			/// </summary>
-			targetUnreacheable}
+			procVirtEnCours}
 
 		/// <summary>
 		/// Key names as strings, in the same order as rowIds, so rowNames[i] is the name of value i
@@ -1444,7 +1451,14 @@ namespace Google2u
 			"hint",
 			"loadingComplete",
 			"clickToContinue",
-			"targetUnreacheable"
+			"targetUnreacheable",
+			"activMoveClone",
+			"virt",
+			"decryptDejaStart",
+			"procDevirtImpo",
+			"AucunVirt",
+			"locEnCours",
+			"procVirtEnCours"
 		};
 
 		/// <summary>
@@ -2170,6 +2184,13 @@ namespace Google2u
 			Rows.Add(new WordsRow("loadingComplete", "chargement terminé", "loading complete", "caricamento completo", "carga completada", "ładowanie zakończone", "-"));
 			Rows.Add(new WordsRow("clickToContinue", "cliquez pour continuer", "click to continue", "clicca per continuare", "haz click para continuar", "kliknij, aby kontynuować", "-"));
 			Rows.Add(new WordsRow("targetUnreacheable", "la cible n'est pas atteignable", "the target cannot be reached", "L'obiettivo non può essere raggiunto", "el objetivo no se puede alcanzar", "the target cannot be reached", "-"));
+			Rows.Add(new WordsRow("activMoveClone", "déplacement automatique du clone activé", "clone's automatic movement enabled", "", "", "", ""));
+			Rows.Add(new WordsRow("virt", "virt.", "virt.", "", "", "", ""));
+			Rows.Add(new WordsRow("decryptDejaStart", "décryptage déjà lancé", "decyphering already started", "", "", "", ""));
+			Rows.Add(new WordsRow("procDevirtImpo", "devirt proc. indisponible", "devirt proc. unavailable", "", "", "", ""));
+			Rows.Add(new WordsRow("AucunVirt", "aucun Lyokoguerrier virtualisé", "no Lyokowarrior virt.", "", "", "", ""));
+			Rows.Add(new WordsRow("locEnCours", "localisation en cours", "localization ongoing", "", "", "", ""));
+			Rows.Add(new WordsRow("procVirtEnCours", "proc. virt en cours", "virt proc. ongoing", "", "", "", ""));
 		}
 
 		/// <summary>
@@ -2187,8 +2208,8 @@ namespace Google2u
 			{
 				// Enum.Parse matches names case-sensitively and also accepts a string of digits as
 				// a numeric value, so "tour" and "9" both give value 9 and return the same row. A
-				// digit string past the last member, such as "663", still parses, but indexing
-				// Rows with it (Count 663) throws ArgumentOutOfRangeException. That exception
+				// digit string past the last member, such as "670", still parses, but indexing
+				// Rows with it (Count 670) throws ArgumentOutOfRangeException. That exception
 				// derives from ArgumentException, so it ends in the catch below, just as an
 				// unknown name, an empty string or a null input (ArgumentNullException) does.
 				row = Rows[(int)System.Enum.Parse(typeof(rowIds), in_RowString)];
@@ -2208,7 +2229,7 @@ namespace Google2u
 		
 		/// <summary>
 		/// Looks up by enum value, which is used directly as the index, so no string is parsed. The
-		/// value must be one of the declared members (0 to 662). An int cast to rowIds outside that
+		/// value must be one of the declared members (0 to 669). An int cast to rowIds outside that
 		/// range names no row.
 		/// </summary>
 		public IGoogle2uRow GetGenRow(Words.rowIds in_RowID)
@@ -2238,7 +2259,7 @@ namespace Google2u
 			try
 			{
 				// The enum value is the position: rowIds.commandenonEntrer gives Rows[0], and
-				// rowIds.targetUnreacheable gives Rows[662], the last row.
+				// rowIds.procVirtEnCours gives Rows[669], the last row.
 				row = Rows[(int)in_RowID];
 			} catch(KeyNotFoundException e)
 			{
@@ -2279,7 +2300,7 @@ namespace Google2u
 
 
 		/// <summary>
-		/// The single shared table. The first read runs the private constructor and builds all 663
+		/// The single shared table. The first read runs the private constructor and builds all 670
 		/// rows; later reads return the same object.
 		/// </summary>
 		public static Words Instance
