@@ -87,10 +87,9 @@ public class ActionsJournalDecrypt : ActionsF
         if (decryptageTaux >= 100)
         {
             check100();
-            if (graph.coroutineTIMERdecryptage != null)
-                graph.coroutineTIMERdecryptage.Stop();
+            graph.coroutineTIMERdecryptage.Stop();
         }
-        else if (decryptageTaux == 0 && (graph.coroutineTIMERdecryptage == null || !graph.coroutineTIMERdecryptage.IsRunning))
+        else if (decryptageTaux == 0 && !graph.coroutineTIMERdecryptage.IsRunning)
         {
         }
     }
@@ -122,7 +121,7 @@ public class ActionsJournalDecrypt : ActionsF
                 if (tourDecryptage_IDuniv != -1)
                 {
                     Tour t = Tour.getByID(tourDecryptage_IDuniv);
-                    if (t.activation == "jeremie" && (graph.coroutineTIMERdecryptage == null || !graph.coroutineTIMERdecryptage.IsRunning))
+                    if (t.activation == "jeremie" && !graph.coroutineTIMERdecryptage.IsRunning)
                     {
                         if (!t.inhbiteursActifs)
                         {

@@ -13,6 +13,13 @@ public class FJournalDecryptPrefab : FContentPrefab
 	//le bouton de lancement du décryptage
 	public void clicLancer() { ActionsF.journalDecrypt.verifDecryptageLancement(); }
 
+	// Idle from the start: the decryption window reads IsRunning before its first launch.
+	void Awake()
+	{
+		coroutineTIMERdecryptage = this.StartSafeCoroutine(timerDecryptage());
+		coroutineTIMERdecryptage.Stop();
+	}
+
 	public void startTimer()
 	{
 		coroutineTIMERdecryptage = this.StartSafeCoroutine(timerDecryptage());
