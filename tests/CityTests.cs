@@ -25,8 +25,6 @@ public class CityTests
         return play.Show();
     }
 
-    static void NoError(Play play) => Assert.DoesNotContain("Error:", play.Log.ToString());
-
     [Fact]
     public void CityMenuOpensTheMapThatLocatesTheWarriorsPhones() => InGame(play =>
     {
@@ -44,7 +42,7 @@ public class CityTests
         Assert.Equal(new[] { VarG.aelita, VarG.odd, VarG.ulrich, VarG.yumi }, found);
         Assert.All(found, lg => Assert.True(lg.phoneGuide.gameObject.activeInHierarchy));
         Assert.Equal("sps_phoneLocPortraits_odd", ActionsF.carteVille.graph.portraits_GraphListe[1].GetComponent<UnityEngine.UI.Image>().sprite.name);
-        NoError(play);
+        play.NoError();
     });
 
     [Fact]
@@ -62,7 +60,7 @@ public class CityTests
         Assert.Equal(zoomOnType.global, ActionsF.carteVille.zoomType);
         Assert.Null(CityMapObjects.Instance.locOnPhone);
         Assert.DoesNotContain("cardText:", play.Show());
-        NoError(play);
+        play.NoError();
     });
 
     [Fact]
@@ -87,7 +85,7 @@ public class CityTests
         foreach (var digit in "0610")
             play.Do("click FTelephonePrefab.telephone_boutonNum " + digit);
         Assert.Contains("txtnumero: 06-10-", play.Show());
-        NoError(play);
+        play.NoError();
     });
 
     [Fact]
@@ -103,7 +101,7 @@ public class CityTests
         Assert.Contains("titre: " + MSG.getWName("voicelegend"), Type(play, "voice.legend"));
         play.Do("frames 660");
         Assert.Null(VarG.odd.getBloqueur());
-        NoError(play);
+        play.NoError();
     });
 
     [Fact]
@@ -122,7 +120,7 @@ public class CityTests
             Assert.StartsWith("tvImgInfo_Cipher", ActionsF.television.graph.imageInfo.sprite.name);
         }
         finally { VarG.cipherEasterEgg = false; }
-        NoError(play);
+        play.NoError();
     });
 
     [Fact]
@@ -135,7 +133,7 @@ public class CityTests
         play.Do("click help.OnHelpButtonClick", "frames 30");
         Assert.Contains("titre: " + MSG.getWName("help"), play.Show());
         Assert.Equal(new[] { "help_es-1", "help_es-2", "help_es-3", "help_es-4" }, play.Find<FHelpPrefab>().pages.Select(p => p.sprite.name));
-        NoError(play);
+        play.NoError();
     }, langage: 3);
 
     [Fact]
@@ -148,7 +146,7 @@ public class CityTests
         Assert.DoesNotContain(text, play.Show());
         Type(play, "journalj", 400);
         Assert.Contains(text, play.Show());
-        NoError(play);
+        play.NoError();
     });
 
     [Fact]
@@ -165,7 +163,7 @@ public class CityTests
         Assert.Contains(MSG.getSentence("tutoOldCommandes0"), play.Show());
         for (int i = 0; i < 3; i++) play.Do("click FJournalJeremiePrefab.clicSuite");
         Assert.Contains("<tutoOldCommandsFinished>1</tutoOldCommandsFinished>", File.ReadAllText(Path.Combine(VarG.xmlPath, "preferences.xml")));
-        NoError(play);
+        play.NoError();
     });
 
     [Fact]
@@ -182,7 +180,7 @@ public class CityTests
         Assert.All(ActionsAnomalie.liste, a => Assert.False(a.isOpen()));
         Assert.All(ActionsResolve.liste, r => Assert.False(r.isOpen()));
         Assert.False(ActionsResolve.isThereYellowOpened());
-        NoError(play);
+        play.NoError();
     });
 
     [Fact]
@@ -208,7 +206,7 @@ public class CityTests
         Assert.Equal(100, ActionsF.journalDecrypt.decryptageTaux);
         Assert.True(tower.isActivatedBy("hopper"));
         Assert.False(ActionsF.journalDecrypt.graph.coroutineTIMERdecryptage.IsRunning);
-        NoError(play);
+        play.NoError();
     });
 
     [Fact]
@@ -234,6 +232,6 @@ public class CityTests
             Assert.False(ActionsF.horloge.isOpen() || ActionsF.camerasUsine.isOpen());
         }
         finally { VarG.debug = false; }
-        NoError(play);
+        play.NoError();
     });
 }

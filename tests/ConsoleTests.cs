@@ -17,8 +17,6 @@ public class ConsoleTests
     /// <summary>The console's message list, newest line first.</summary>
     static string[] Log => ActionsF.commandes.graph.aff.text.Split('\n');
     static Fenetre Window(string name) => Engine.AllObjects.Select(g => g.GetComponent<Fenetre>()).First(f => f != null && f.nf == name);
-    static void NoError(Play play) => Assert.DoesNotContain("Error:", play.Log.ToString());
-
     [Fact]
     public void TypedLinesAreAnsweredInTheConsoleAndKeptInTheHistory()
     {
@@ -35,7 +33,7 @@ public class ConsoleTests
         Assert.Contains("commandes [input]: blorp\n", play.Show());
         play.Do("key DownArrow", "key DownArrow", "key Return");
         Assert.Equal(HelpAlreadyOpen, Log[0]);
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -58,7 +56,7 @@ public class ConsoleTests
         Assert.Contains("texte: terminal\ntexte: help\n", play.Show());
         play.Do("key F1");
         Assert.True(ActionsF.help.isOpen());
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -70,7 +68,7 @@ public class ConsoleTests
         Assert.Null(GameScene.focusOn);
         Type(play, "help");
         Assert.False(ActionsF.help.isOpen());
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -95,7 +93,7 @@ public class ConsoleTests
         // The top bar's menu button pauses as well.
         play.Do("click menu.Clic", "frames 5");
         Assert.True(VarG.modePause);
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -113,7 +111,7 @@ public class ConsoleTests
         try { Type(play, "HopperEncrypt"); }
         finally { VarG.debug = false; }
         Assert.True(ActionsF.hopperEncrypt.isOpen());
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -149,7 +147,7 @@ public class ConsoleTests
         Assert.True(Camps.xana.hasTourActive());
         Type(play, "xana");
         Assert.Equal("<color=#65727DFF>- " + Word("tourutilisee") + "</color>", Log[0]);
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -195,6 +193,6 @@ public class ConsoleTests
         Assert.Same(ActionsF.cadenas, GameScene.focusOn);
         play.Do("click firewall.fermer", "frames 100", "key F2");
         Assert.True(ActionsF.television.isOpen());
-        NoError(play);
+        play.NoError();
     }
 }

@@ -18,8 +18,6 @@ public class EndGameTests
     static Play Type(Play play, params string[] lines) => play.Do(lines.SelectMany(l => new[] { "type " + l, "key Return" }).ToArray());
     static GameObject[] Windows() => Engine.AllObjects.Where(g => g.GetComponent<Fenetre>() != null).ToArray();
     static string[] OpenWindows() => Windows().Where(g => g.activeInHierarchy).Select(g => g.name).ToArray();
-    static void NoError(Play play) => Assert.DoesNotContain("Error:", play.Log.ToString());
-
     [Fact]
     public void QuitEndsInResultsWithTheGameTimeAndRestartBootsAFreshGame()
     {
@@ -61,7 +59,7 @@ public class EndGameTests
         Assert.Empty(VarG.virtliste);
         Assert.Equal(3000, Camps.xana.energieMANAGER.tauxACTUEL);
         Assert.True(VarG.gameTime < played);
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -106,7 +104,7 @@ public class EndGameTests
         Assert.Contains("Transition : gameToResultWin", play.Log.ToString());
         Assert.False(FiltresSystem.instance._fTransition.xanaIcon.gameObject.activeSelf);
         Assert.Equal("Results", SceneManager.GetActiveScene().name);
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -142,7 +140,7 @@ public class EndGameTests
             play.Do("click DebugTeleport.Devirtualiser", "frames 60");
             Assert.Contains("\n listguides:  odd ulrich yumi\n", play.Show());
             Assert.Contains("\n devirtlist: aelita \n", play.Show());
-            NoError(play);
+            play.NoError();
 
             // Out of a debug build the debug commands are refused.
             VarG.debug = false;

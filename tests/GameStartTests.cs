@@ -24,7 +24,7 @@ public class GameStartTests
         float gameTime = VarG.gameTime;
         play.Do("frames 60");
         Assert.Equal(gameTime + 60 * Time.unscaledDeltaTime, VarG.gameTime, 3);
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
 
         // The journal's close button asks first; the tutorial skipped opens the console and the city menu, and is saved;
         // the commands tutorial follows in the journal. Skipped too, it is saved and XANA starts: a tower is taken.
@@ -47,6 +47,6 @@ public class GameStartTests
         var shown = play.Show();
         Assert.Contains("explication: " + MSG.getSentence("commandesintro"), shown);
         Assert.Contains("- " + MSG.getWord("initTerminer"), shown);
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 }

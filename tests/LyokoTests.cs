@@ -59,7 +59,7 @@ public class LyokoTests
         Assert.True(ActionsF.connexionLyoko.etatConnexion);
         Assert.Contains(W("connexionLyoko") + " " + W("terminer"), Console());
         Assert.Equal(energy + DepensesEnergetiques.connexionCarthage.maintien, Camps.jeremie.energieMANAGER.tauxACTUEL);
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -84,7 +84,7 @@ public class LyokoTests
         Assert.Equal(WorldType.factory, VarG.odd.world);
         Assert.Null(Scanner.getScannerByName("odd"));
         Assert.Contains("devirt : odd", Console());
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -108,7 +108,7 @@ public class LyokoTests
         TransferAndScan(play, "ulrich");
         Type(play, "virt.odd", "virt.exe");
         Assert.Equal(VarG.desert, VarG.ulrich.getGuide().getTerritoire());
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -131,7 +131,7 @@ public class LyokoTests
         Type(play, "scanners.on");
         Assert.True(Scanner.getScanner(1).activable);
         Assert.Equal(energy, Camps.jeremie.energieMANAGER.tauxACTUEL);
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -153,7 +153,7 @@ public class LyokoTests
         Type(play, "virt.stop");
         Assert.False(GameScene.gProcedures.virt.isActivated());
         Assert.Contains(GameScene.gProcedures.virt.nom + " : " + W("procedure") + " " + W("terminer"), Console());
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -170,7 +170,7 @@ public class LyokoTests
         Assert.True(VarG.ulrich.isVirt());
         Assert.Equal(VarG.odd.getGuide().getTerritoire(), VarG.ulrich.getGuide().getTerritoire());
         Assert.Equal(virts + 1, EndGameStats.nbVirtDiff);
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -187,7 +187,7 @@ public class LyokoTests
         Assert.True(VarG.odd.dna_analyzed);
         Assert.Contains("odd " + W("dnaAnalyzed"), Console());
         Assert.True(ActionsF.transition.graph.analysisEnsembleObj.activeInHierarchy);
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -213,6 +213,6 @@ public class LyokoTests
         Assert.Contains(W("commandFalse"), Console());
         Assert.Contains(W("virtualization") + " " + W("indispo") + ": " + W("noScann"), Console());
         Assert.Equal(virts, EndGameStats.nbVirt);
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 }

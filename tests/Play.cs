@@ -13,6 +13,8 @@ public sealed class Play : IDisposable
     public readonly StringWriter Output = new StringWriter();
     /// <summary>What the game printed (Debug.Log and the errors caught in its messages).</summary>
     public readonly StringWriter Log = new StringWriter();
+    /// <summary>Fails the test if the game printed an error (an exception caught in its messages).</summary>
+    public void NoError() => Assert.DoesNotContain("Error:", Log.ToString());
     readonly TextWriter console = Console.Out;
 
     public Play(string scene)

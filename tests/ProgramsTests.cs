@@ -53,7 +53,7 @@ public class ProgramsTests
         Type(play, "cooling.on");
         Assert.True(ActionsF.climSc.etatclim);
         Assert.Equal(before, Energy);
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -120,7 +120,7 @@ public class ProgramsTests
         Assert.Equal(before + upkeep, Energy);
         Assert.False(VarG.modePause);
         Assert.Contains("retour temporel : " + MSG.getWord("procedure") + " " + MSG.getWord("terminer"), Console());
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -176,7 +176,7 @@ public class ProgramsTests
         play.Do("click secondaire2.Btn", "frames 200");
         Assert.Contains("codeTerre {tour_sector=1_montagne, territoire=montagne}", Engine.AnalyticsEvents);
         Assert.True(VarG.aelita.isInDevirt());
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -203,7 +203,7 @@ public class ProgramsTests
         // Once per return to the past.
         ActionsF.reboot.lancer();
         Assert.True(ActionsF.anomalie0.isOpen());
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -223,7 +223,7 @@ public class ProgramsTests
         Assert.False(VarG.overboard.isUsed());
         Assert.Equal(before, Energy);
         Assert.Contains("- " + MSG.getWord("Mdemater") + " overboard", Console());
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -262,7 +262,7 @@ public class ProgramsTests
         Assert.False(ActionsF.combat0.isOpen() || odd.en_combatEnCours);
         Assert.True(VarG.odd.isVirt());
         Assert.Contains("txt: monsters", play.Show());
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]
@@ -317,7 +317,7 @@ public class ProgramsTests
         Assert.False(ActionsF.flecheLaser.isOpen());
         Type(play, "odd.recharge");
         Assert.StartsWith("<color=#65727DFF>- " + MSG.getWord("uneSeuleRechargeFleches"), Console());
-        Assert.DoesNotContain("Error:", play.Log.ToString());
+        play.NoError();
     }
 
     [Fact]

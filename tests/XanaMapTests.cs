@@ -35,8 +35,6 @@ public class XanaMapTests
     static string Latest() => Console().Split('\n')[0];
     static string Word(string key) => MSG.getWord(key);
     static int Energy => Camps.jeremie.energieMANAGER.tauxACTUEL;
-    static void NoError(Play play) => Assert.DoesNotContain("Error:", play.Log.ToString());
-
     /// <summary>XANA's tower, as the player names it: territory and number.</summary>
     static Tour XanaTower() => Tour.getByID(Tour.returnActive("xana"));
     static string Named(Tour t) => t.getTerritoire().Nom + "." + (t.ID_de_secteur + 1);
@@ -69,7 +67,7 @@ public class XanaMapTests
         // XANA's watch sends monsters to defend it.
         play.Do("frames 200");
         Assert.True(LyokoGuide.getTotalLG_DefendantTour(t.ID_universel, LgTypes.Monstre, CampEnum.xana) > 0);
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -81,7 +79,7 @@ public class XanaMapTests
         Assert.False(ActionsF.xanaCode.isOpen());
         Assert.Equal(t.ID_universel, ActionsF.superscan.IDUniv_tour_aff);
         Assert.Contains("- " + Word("tourActivePar") + " xana " + Word("localisee"), Console());
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -113,7 +111,7 @@ public class XanaMapTests
         Assert.Equal(t.ID_universel, ActionsF.superscan.IDUniv_tour_aff);
         Type(play, "superscan.inhib");
         Assert.Contains(Word("towerActivationNeeded"), Latest());
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -142,7 +140,7 @@ public class XanaMapTests
         Assert.True(ActionsF.anomalie0.isOpen());
         Type(play, "legend");
         Assert.True(ActionsF.legend.isOpen());
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -176,7 +174,7 @@ public class XanaMapTests
         Type(play, "energy.send");
         Assert.Contains(Word("pasAssezEnergie"), Latest());
         Assert.True(t.isActivatedBy("lyoko"));
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -209,7 +207,7 @@ public class XanaMapTests
         Assert.Contains($"decompte: {m.comptereboursminute:00}:{(int)m.comptereboursseconde:00}", play.Show());
         Type(play, "web", 60);
         Assert.True(ActionsF.satWeb.isOpen());
-        NoError(play);
+        play.NoError();
     }
 
     /// <summary>Runs frames until the game is lost and the results show.</summary>
@@ -241,7 +239,7 @@ public class XanaMapTests
         play.Do("frames 20");
         Assert.True(attack.recyclable);
         Assert.Contains("crbSec: 60", play.Show());
-        NoError(play);
+        play.NoError();
         ActionsF.xanaTerrestre.cR_secondes = 0;
         Lost(play);
     }
@@ -258,7 +256,7 @@ public class XanaMapTests
         Assert.True(ActionsF.reseauElectrique.isOpen());
         play.Do("frames 600");
         Assert.Contains("chargeTXT: 01", play.Show());
-        NoError(play);
+        play.NoError();
         // From 99 the next charge ends the game.
         ActionsF.reseauElectrique.decompte = 99;
         Lost(play);
@@ -285,7 +283,7 @@ public class XanaMapTests
         play.Do("frames 60");
         Assert.Equal(90, Meteore.m2.comptereboursminute);
         Assert.Equal("GameScene", SceneManager.GetActiveScene().name);
-        NoError(play);
+        play.NoError();
         Meteore.m1.comptereboursminute = 0;
         Meteore.m1.comptereboursseconde = 0.5f;
         Lost(play);
@@ -311,7 +309,7 @@ public class XanaMapTests
         Assert.False(t.inhbiteursActifs);
         Assert.False(ActionsF.inhibiteurs.isOpen());
         Assert.Contains(MSG.getWName("inhibitors") + ": off", play.Show());
-        NoError(play);
+        play.NoError();
     }
 
     [Fact]
@@ -329,6 +327,6 @@ public class XanaMapTests
         Assert.True(ActionsF.visuelUHD.actif);
         Assert.Equal(VarG.aelita.getGuide(), ActionsF.visuelUHD.g);
         Assert.Contains("titre: " + MSG.getWName("visuelAelita"), play.Show());
-        NoError(play);
+        play.NoError();
     }
 }
