@@ -220,13 +220,13 @@ public class ActionsCarteVille : ActionsF {
         if (currentPortraitID < locateLISTE.Count) {
             // Portrait objects are created only when none exists yet for this index and are kept
             // in portraits_GraphListe afterwards; later searches reuse them, and setPortrait is
-            // only called on the newly created one.
+            // called on each one shown.
             if (graph.portraits_GraphListe.Count <= currentPortraitID) {
                 GameObject go = UnityEngine.Object.Instantiate(Resources.Load("Autres/PortraitPhonePrefab")) as GameObject;
                 go.transform.SetParent(graph.phoneBar, false);
                 graph.portraits_GraphListe.Add(go);
-                go.GetComponent<PortraitPhoneLoc>().setPortrait(locateLISTE[currentPortraitID], currentPortraitID);
             }
+            graph.portraits_GraphListe[currentPortraitID].GetComponent<PortraitPhoneLoc>().setPortrait(locateLISTE[currentPortraitID], currentPortraitID);
             // show phone cross.
             LyokoGuerrier.getByName(locateLISTE[currentPortraitID].nom).phoneGuide.gameObject.SetActive(true);
             graph.portraits_GraphListe[currentPortraitID].SetActive(true);
