@@ -55,6 +55,7 @@ public class ActionsConnexionLyoko : ActionsF
 		// This stops the coroutine by the same name that connexion starts, so a pending timer
 		// cannot complete after the window closes.
 		graph.StopCoroutine("coroutineTimer");
+		if (etatConnexion == false) { energieProfile.rendreEnergie(); }
 	}
 	public override void onCloseFinished()
 	{
@@ -148,7 +149,7 @@ public class ActionsConnexionLyoko : ActionsF
 					graph.grille.GetComponent<Animator> ().Play ("grillesConnexionAnimReverse", -1, 0f);
 				}
 				// Energy is returned and the dependent windows are closed only if the link was
-				// actually established. A cancelled attempt just resets the state.
+				// actually established. A cancelled attempt only returns the energy and resets the state.
 				if (etatConnexion == true) {
 					energieProfile.rendreEnergie();
 					if (BarreTransfert.moved) {
@@ -160,6 +161,7 @@ public class ActionsConnexionLyoko : ActionsF
 					ActionsF.closeByLyokoDeconnexion();	
 					MSG.aff2 (MSG.getWord("connexionLyoko") + " " + MSG.getWord("desactiv"), MSGcolor.blue);
 				}
+				else { energieProfile.rendreEnergie(); }
 				etatConnexion = false;
 				index = 0;
 			}

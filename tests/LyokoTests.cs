@@ -52,6 +52,12 @@ public class LyokoTests
         Assert.Contains(W("connexionLyokoNeeded"), Console());
         Assert.Contains(W("indispo") + " " + W("connexionLyoko") + " " + W("noinit"), Console());
 
+        // An attempt called off before its tiles complete gives its energy back.
+        Type(play, "lyokoconnect.on", "lyokoconnect.off");
+        Assert.False(ActionsF.connexionLyoko.etatConnexion);
+        Assert.Equal(energy + DepensesEnergetiques.connexionLyoko.maintien + DepensesEnergetiques.connexionCarthage.maintien,
+            Camps.jeremie.energieMANAGER.tauxACTUEL);
+
         // The seven tiles complete one every half second, then the link is up and its energy reserved again.
         Type(play, "lyokoconnect.on");
         Assert.False(ActionsF.connexionLyoko.etatConnexion);
