@@ -81,7 +81,7 @@ public class ActionsConsoleCode : ActionsF
 	{
 		// The rvlp procedure is stopped only if it was started. The lyoko branch only resets the
 		// step.
-		if (configConsole == ConfigConsoleType.rvlp && ActionsF.rvlp.etape >= 1) {
+		if (configConsole == ConfigConsoleType.rvlp && ActionsF.rvlp.etape >= 1 && ActionsF.rvlp.etape < 3) {
 			GameScene.gProcedures.rvlp.stopper(true);
 			ActionsF.rvlp.etape = 0;
 		} else if (configConsole == ConfigConsoleType.lyoko && ActionsF.creationLyoko.etape >= 1) {
