@@ -43,11 +43,11 @@ public class ActionsClonageLG : ActionsF
         // Acts only with the clonage program running and a clone created.
         if ((clonageLG.etat != 0) && (cloneAelita_etat == 2))
         {
-            // A second press while auto-move is on gives the energy back, but deplacementAuto
-            // stays true.
+            // A second press while auto-move is on gives the energy back and turns auto-move off.
             if (deplacementAuto)
             {
                 energieProfile.rendreEnergie(true, true);
+                deplacementAuto = false;
             }
             else if (Camps.jeremie.energieMANAGER.hasEnoughEnergie(DepensesEnergetiques.iaClone.maintien))
             {
@@ -129,6 +129,12 @@ public class ActionsClonageLG : ActionsF
 
     public void endClone(bool appelDepuisFermeture = false)
     {
+        if (deplacementAuto)
+        {
+            energieProfile.rendreEnergie(true, true);
+            deplacementAuto = false;
+        }
+
         // Identifier is looked up again because another path may already have removed the guide.
         if (LyokoGuide.identifierGuide("clone_aelita") != 999)
         {

@@ -335,6 +335,12 @@ public class ProgramsTests
         Assert.True(ActionsF.clonageLG.deplacementAuto);
         Assert.Equal(energy - DepensesEnergetiques.iaClone.maintien, Energy);
         Assert.StartsWith("- clone's automatic movement enabled", Console());
+        // A second press turns it off and gives the energy back; a third turns it on again.
+        play.Do("click FClonageLGPrefab.clicDeplacement");
+        Assert.False(ActionsF.clonageLG.deplacementAuto);
+        Assert.Equal(energy, Energy);
+        play.Do("click FClonageLGPrefab.clicDeplacement");
+        Assert.True(ActionsF.clonageLG.deplacementAuto);
         // Its stability loses a hundredth every 16 frames.
         play.Do("frames 1500");
         Assert.True(ActionsF.clonageLG.isOpen());
@@ -343,6 +349,8 @@ public class ProgramsTests
         Assert.False(ActionsF.clonageLG.isOpen());
         Assert.Equal(ProgramsTypes.nothing, ActionsF.lecteurCD.programSelected);
         Assert.StartsWith("- " + MSG.getWord("cloneTempsEcouler"), Console());
+        Assert.False(ActionsF.clonageLG.deplacementAuto);
+        Assert.Equal(energy, Energy);
     }
 
     /// <summary>The CD player's clone program (the player open), then the clone window's confirm button.</summary>
