@@ -148,7 +148,7 @@ public class ActionsTransition : ActionsF
 
     public void setForceCaseVirt_OnOpening(LyokoGuerrier LG)
     {
-        forceCaseVirtOpen= getCaseVirt_toGo(LG);
+        forceCaseVirtOpen= Mathf.Max(0, getCaseVirt_toGo(LG));
     }
 
     public void setForceCaseVirt_OnOpening(int a)
@@ -622,7 +622,7 @@ public class ActionsTransition : ActionsF
                         if (GameScene.gVirtData.overv.isMater())
                         {
                             EndGameStats.nbVirt++;
-                            LyokoGuide.create(currentNom, CRDManager.c(GameScene.gVirtData.lg));
+                            LyokoGuide.create(currentNom, CRDManager.c(GameScene.gVirtData.overv));
                         }
                         else
                         {
@@ -1114,11 +1114,14 @@ public class ActionsTransition : ActionsF
                 {
                     GameScene.gVirtData.tour = null;
                 }
+                else if (parsedInt < 1 || parsedInt > GameScene.gVirtData.territoire.listeTours.Count)
+                {
+                    MSG.getWord("ErreurCoord");
+                }
                 else
                 {
                     // Tower numbers typed by the user start at 1, so 1 is subtracted to reach the
-                    // list index. The check above compares the number against the global tower
-                    // count, not this sector's.
+                    // list index. The number has been checked against this sector's tower count.
                     GameScene.gVirtData.tour = GameScene.gVirtData.territoire.listeTours[(Int16.Parse(a) - 1)];
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
                     MSG.aff2(MSG.getWord("tour") + " " + a + " " + MSG.getWord("selected"), MSGcolor.blue);
