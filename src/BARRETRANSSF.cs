@@ -261,15 +261,14 @@ public class BarreTransfert
     }
 
     /// <summary>
-    /// Deals the card after previousCardIndex while looping; at the last two positions it wraps to
-    /// card 0. With 5 cards, index 2 deals 3, while index 3 wraps to 0, so card 4 is skipped by
-    /// this call.
+    /// Deals the card after previousCardIndex while looping; at the last position it wraps to
+    /// card 0. With 5 cards, index 3 deals 4, while index 4 wraps to 0.
     /// </summary>
     public static void callNextCard(int previousCardIndex)
     {
         if (looping)
         {
-            if (cartes.Count > previousCardIndex + 2)
+            if (cartes.Count > previousCardIndex + 1)
             {
                 cartes[previousCardIndex + 1].GetComponent<CanvasGroup>().alpha = 0f;
                 cartes[previousCardIndex + 1].gameObject.SetActive(true);
