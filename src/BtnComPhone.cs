@@ -26,6 +26,7 @@ public class BtnComPhone : MonoBehaviour
             jaugeChargement.gameObject.SetActive(false);
         }
         setName(nom, false,false);
+        typeParentMenu = typeM;
         if (!base.gameObject.activeSelf)
         {
             base.gameObject.SetActive(true);
