@@ -21,7 +21,7 @@ public class Extremity : LyokoElement {
         float cx = Mathf.Floor(UnityEngine.Random.Range(gameObject.transform.position.x - 4, gameObject.transform.position.x + 5));
         // The world y is read and then used as z in the result.
         float cz = Mathf.Floor(UnityEngine.Random.Range(gameObject.transform.position.y - 4, gameObject.transform.position.y + 5));
-        // The returned Vector3 is converted to Vector2, so cz ends up as its y.
-        return new Vector3(cx, 0, cz);
+        // The returned Vector2 carries cz as its y.
+        return new Vector2(cx, cz);
     }
 }
