@@ -1622,15 +1622,15 @@ public class LyokoGuerrier
     {
         // If the counterpart came in with a fusion fault, its fusion gauge moves here too, so the
         // inherited fusion keeps its progress instead of restarting at zero.
-        var a = dnaCounterpart.adnState;
-        if (a == DnaModes.fusion)
-            fusionDNA_quantity = dnaCounterpart.fusionDNA_quantity;
+        var a = dnaCounterpart.exchangeDNA_savedType;
         Debug.Log("endExchange : dnaCounterpart.exchangeDNA_savedType " +
                   dnaCounterpart.exchangeDNA_savedType);
 
         // The saved type is always a non-exchange mode (set from the state before the exchange
         // began), so dna_setState accepts it without logging an error.
         dna_setState(dnaCounterpart.exchangeDNA_savedType);
+        if (a == DnaModes.fusion)
+            fusionDNA_quantity = dnaCounterpart.fusionDNA_quantity;
 
         //reset des var
         dnaCounterpart = null;
