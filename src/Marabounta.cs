@@ -81,7 +81,7 @@ public class Marabounta : MonoBehaviour
                     // ones occupied spots.
                     if (Physics.Raycast(fwd + currentParticule.transform.position + offsetY, Vector3.down, out outputObject, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (!Physics.Raycast(fwd + currentParticule.transform.position + offsetY, Vector3.down, out outputObject, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(fwd + currentParticule.transform.position + offsetY, Vector3.down, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(fwd + currentParticule.transform.position + offsetY, (fwd + currentParticule.transform.position + offsetY) + (Vector3.down * 100f), Color.blue);
                             Instantiate(g, fwd + currentParticule.transform.position + offsetY + Vector3.down * outputObject.distance, Quaternion.identity);
@@ -94,7 +94,7 @@ public class Marabounta : MonoBehaviour
 
                     if (Physics.Raycast(bwd + currentParticule.transform.position + offsetY, Vector3.down, out outputObject, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (!Physics.Raycast(bwd + currentParticule.transform.position + offsetY, Vector3.down, out outputObject, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(bwd + currentParticule.transform.position + offsetY, Vector3.down, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(bwd + currentParticule.transform.position + offsetY, (bwd + currentParticule.transform.position + offsetY) + (Vector3.down * 100f), Color.blue);
                             Instantiate(g, bwd + currentParticule.transform.position + offsetY + Vector3.down * outputObject.distance, Quaternion.identity);
@@ -107,7 +107,7 @@ public class Marabounta : MonoBehaviour
 
                     if (Physics.Raycast(l + currentParticule.transform.position + offsetY, Vector3.down, out outputObject, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (!Physics.Raycast(l + currentParticule.transform.position + offsetY, Vector3.down, out outputObject, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(l + currentParticule.transform.position + offsetY, Vector3.down, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(l + currentParticule.transform.position + offsetY, (l + currentParticule.transform.position + offsetY) + (Vector3.down * 100f), Color.blue);
                             Instantiate(g, l + currentParticule.transform.position + offsetY + Vector3.down * outputObject.distance, Quaternion.identity);
@@ -120,7 +120,7 @@ public class Marabounta : MonoBehaviour
 
                     if (Physics.Raycast(r + currentParticule.transform.position + offsetY, Vector3.down, out outputObject, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (!Physics.Raycast(r + currentParticule.transform.position + offsetY, Vector3.down, out outputObject, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(r + currentParticule.transform.position + offsetY, Vector3.down, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(r + currentParticule.transform.position + offsetY, (r + currentParticule.transform.position + offsetY) + (Vector3.down * 100f), Color.blue);
                             Instantiate(g, r + currentParticule.transform.position + offsetY + Vector3.down * outputObject.distance, Quaternion.identity);

@@ -219,5 +219,6 @@ namespace UnityEngine
 			}
 			return found;
 		}
+		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) => Raycast(origin, direction, out _, maxDistance, layerMask);
 	}
 }
