@@ -524,6 +524,8 @@ public class MenuCom : MonoBehaviour
                 bc.btn.SetActive(false);
                 bc.buttonAction = TypeButtonAction.nothing;
             }
+            gameObject.GetComponent<Image>().DOKill();
+            gameObject.GetComponent<RectTransform>().DOKill();
             if (withAnim)
             {
                 // The panel is active already at this point; the line keeps it active until the
@@ -565,6 +567,8 @@ public class MenuCom : MonoBehaviour
         }
         else
             acc.inSecondaryMenu = true;
+        gameObject.GetComponent<Image>().DOKill();
+        gameObject.GetComponent<RectTransform>().DOKill();
         if (withAnim)
         {
             // Always starts from the hidden anchor so the slide-in has a consistent start point;
