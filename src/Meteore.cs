@@ -45,9 +45,9 @@ public class Meteore {
 	public void set(string NOM,int MINUTE_depart,int SECONDE_depart, uint CcibleID = 1, bool noAdd = false) {
 		if(!noAdd) {liste.Add(this);}
 		this.nom = NOM;
-		// idM is the list count after adding, so ids start at 1; with noAdd it takes the current
-		// count instead.
-		this.idM = Meteore.liste.Count;
+		// idM is the list count after adding, so ids start at 1; with noAdd it keeps its current
+		// id.
+		if(!noAdd) {this.idM = Meteore.liste.Count;}
 		this.cibleID = CcibleID;
 		// Difficulty shortens the start time: at level 2, 39 minutes becomes 39-3 = 36.
 		this.departMinute = MINUTE_depart-Mathf.FloorToInt(DifficultyManager.level*1.5f);
@@ -110,7 +110,7 @@ public class Meteore {
 			if (m.departMinute+m.departSeconde >= 0) {
 				if(m.comptereboursseconde<=0){
 					m.comptereboursseconde=0;
-					if(m.comptereboursminute==0){
+					if(m.comptereboursminute<=0){
 						m.finir();//sécurité si indaly passe par dessus
 					}else{
 						m.comptereboursseconde = 60f;

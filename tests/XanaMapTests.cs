@@ -282,6 +282,12 @@ public class XanaMapTests
         Meteore.m2.comptereboursseconde = 0.5f;
         play.Do("frames 60");
         Assert.Equal(90, Meteore.m2.comptereboursminute);
+        // So is one whose start the difficulty took below zero minutes.
+        Meteore.m2.departMinute = -1;
+        Meteore.m2.comptereboursminute = -1;
+        Meteore.m2.comptereboursseconde = 0.5f;
+        play.Do("frames 60");
+        Assert.Equal(90, Meteore.m2.comptereboursminute);
         Assert.Equal("GameScene", SceneManager.GetActiveScene().name);
         play.NoError();
         Meteore.m1.comptereboursminute = 0;
