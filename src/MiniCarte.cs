@@ -462,7 +462,7 @@ public class MiniCarte : MonoBehaviour
                 setBackOriginalPos(speedCardTranslate + 0.2f);
             }
             
-            if (line && line.enabled)
+            if (line && line.enabled && linkedPoint)
             {
                 // A passenger's line starts at its vehicle's card, except for vehicle-type holders
                 // or a card that is moving.
