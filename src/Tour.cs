@@ -667,7 +667,7 @@ public class Tour : LyokoElement
             if (hp == 0f)
             {
                 //KO
-                if (!isRegenerating && !regenFromKo)
+                if (!regenFromKo)
                 {
                     desactiver();
                     regenFromKo = true;
