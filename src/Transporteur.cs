@@ -126,10 +126,11 @@ public class Transporteur  {
 		if (lgPresent) {
             foreach (LyokoGuerrier lg in LyokoGuerrier.liste) {
                 if (lg.isVirt() && lg.isReadyForTransporteur() && !lg.isInTransporteur()) {
-                    // Boarded fighters are not added to lgToCarthage, so arriver does not unload
+                    // Boarded fighters are added to lgToCarthage, so arriver unloads
                     // them through that list.
                     if (lg.getGuide().getTerritoire() == terrUsed) {
                         lg.getGuide().getInTransporteur();
+                        lgToCarthage.Add(lg);
                     }
                 }
             }
