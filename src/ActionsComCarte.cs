@@ -811,7 +811,7 @@ public class ActionsComCarte : ActionsF
 					}
 					else if(guideCible.en_combatEnCours || guideCibleOrVehicle.en_combatEnCours)
 					{
-						bool flag = false;
+						bool confusionAffichee = false;
 						
 						// Confusion is reported only while a live battle entry of this fighter
 						// still has confusion turns left.
@@ -822,13 +822,13 @@ public class ActionsComCarte : ActionsF
 								if(!BGii.recyclable && BGii.nom == myLG.nom && BGii.startConfusionReste > 0)
 								{
 									afficherblocTXT(guideCible.nom +" "+ MSG.getWord("blocConfusion"));
-									flag = true;
+									confusionAffichee = true;
 									break;
 								}
 							}
 						}
 						
-						if(!flag)
+						if(!confusionAffichee)
 						{
 							if(guideCible.attendsBattleTurn)
 							{

@@ -1310,13 +1310,13 @@ public class ActionsCommandes : ActionsF
 							}
 							else
 							{
-								// num2 counts the voices already visited and can never reach the
+								// voixVisitees counts the voices already visited and can never reach the
 								// list count inside the loop. Every matching voice is applied, not
 								// only the first one.
-								int num2 = 0;
+								int voixVisitees = 0;
 								foreach (VoixAppel v in VoixAppel.liste)
 								{
-									if (num2 >= VoixAppel.liste.Count)
+									if (voixVisitees >= VoixAppel.liste.Count)
 									{
 										MSG.aff("voicefalse", MSGcolor.grey);
 										break;
@@ -1326,7 +1326,7 @@ public class ActionsCommandes : ActionsF
 										commandNotFound = false;
 										ActionsF.telephone.changeVoix(v);
 									}
-									num2++;
+									voixVisitees++;
 								}
 							}
 						}

@@ -56,19 +56,19 @@ public class ActionsSatPlanif : ActionsF
 			this.graph.decompte.text = string.Format("{0:00}:{1:00}", Meteore.liste[selectMeteoreID].comptereboursminute, (int)Meteore.liste[selectMeteoreID].comptereboursseconde);
 			this.graph.heureDepart.text = string.Format("{0:00}:{1:00}", Meteore.liste[selectMeteoreID].departMinute, Meteore.liste[selectMeteoreID].departSeconde);
 			
-			// num is progress along the path: 100 minus the remaining percent, clamped to 0..100.
-			int num = 100;
+			// Progress along the path: 100 minus the remaining percent, clamped to 0..100.
+			int progression = 100;
 			if (Meteore.liste[selectMeteoreID].getPourcentageRestant() > 0)
 			{
-				num -= Meteore.liste[selectMeteoreID].getPourcentageRestant();
+				progression -= Meteore.liste[selectMeteoreID].getPourcentageRestant();
 			}
-			num = Mathf.Clamp(num, 0, 100);
+			progression = Mathf.Clamp(progression, 0, 100);
 			Transform transform = null;
-			// With no target (cibleID 0) the view zooms in step by step as num rises; each band
+			// With no target (cibleID 0) the view zooms in step by step as progression rises; each band
 			// adds its own offset.
 			if (Meteore.liste[selectMeteoreID].cibleID == 0u)
 			{
-				if (num <= 100 && num >= 84)
+				if (progression <= 100 && progression >= 84)
 				{
 					this.graph.animator.Play("SatTransitionKadic");
 					// The zoom sound plays only on entering a new band, not on each refresh.
@@ -77,11 +77,11 @@ public class ActionsSatPlanif : ActionsF
 						this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatPlanifZoom);
 					}
 					this.currentZoom = "kadic";
-					// Subtracting the band's lower bound restarts the trace index at 0, so num 90
+					// Subtracting the band's lower bound restarts the trace index at 0, so progression 90
 					// lights 6 points on the Kadic trace.
-					this.graph.courseAsteroideKadic.GetComponent<TracePoints>().UpdateColors(num - 84);
+					this.graph.courseAsteroideKadic.GetComponent<TracePoints>().UpdateColors(progression - 84);
 				}
-				else if (num < 84 && num >= 64)
+				else if (progression < 84 && progression >= 64)
 				{
 					this.graph.animator.Play("SatTransitionFrance");
 					if (this.currentZoom != "france")
@@ -89,9 +89,9 @@ public class ActionsSatPlanif : ActionsF
 						this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatPlanifZoom);
 					}
 					this.currentZoom = "france";
-					this.graph.courseAsteroideFrance.GetComponent<TracePoints>().UpdateColors(num - 64);
+					this.graph.courseAsteroideFrance.GetComponent<TracePoints>().UpdateColors(progression - 64);
 				}
-				else if (num < 64 && num >= 40)
+				else if (progression < 64 && progression >= 40)
 				{
 					this.graph.animator.Play("SatTransitionTerre");
 					if (this.currentZoom != "terre")
@@ -99,9 +99,9 @@ public class ActionsSatPlanif : ActionsF
 						this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatPlanifZoom);
 					}
 					this.currentZoom = "terre";
-					this.graph.courseAsteroideTerre.GetComponent<TracePoints>().UpdateColors(num - 40);
+					this.graph.courseAsteroideTerre.GetComponent<TracePoints>().UpdateColors(progression - 40);
 				}
-				else if (num < 40 && num > 0)
+				else if (progression < 40 && progression > 0)
 				{
 					this.graph.animator.Play("SatTransitionEspace");
 					this.currentZoom = "espace";
@@ -111,8 +111,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(false);
-					this.graph.traceEchec.UpdateColors(num);
-					transform = this.graph.traceEchec.getPoint(num);
+					this.graph.traceEchec.UpdateColors(progression);
+					transform = this.graph.traceEchec.getPoint(progression);
 				}
 			}
 			else
@@ -127,10 +127,10 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(false);
-					// Targeted paths are indexed by num / 2, so the full 0..100 range maps onto
+					// Targeted paths are indexed by progression / 2, so the full 0..100 range maps onto
 					// points 0..50.
-					transform = this.graph.trace01.getPoint(num / 2);
-					this.graph.trace01.GetComponent<TracePoints>().UpdateColors(num / 2);
+					transform = this.graph.trace01.getPoint(progression / 2);
+					this.graph.trace01.GetComponent<TracePoints>().UpdateColors(progression / 2);
 				}
 				if (Meteore.liste[selectMeteoreID].cibleID == 2u)
 				{
@@ -139,8 +139,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(false);
-					transform = this.graph.trace02.getPoint(num / 2);
-					this.graph.trace02.GetComponent<TracePoints>().UpdateColors(num / 2);
+					transform = this.graph.trace02.getPoint(progression / 2);
+					this.graph.trace02.GetComponent<TracePoints>().UpdateColors(progression / 2);
 				}
 				if (Meteore.liste[selectMeteoreID].cibleID == 3u)
 				{
@@ -149,8 +149,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(true);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(false);
-					transform = this.graph.trace03.getPoint(num / 2);
-					this.graph.trace03.GetComponent<TracePoints>().UpdateColors(num / 2);
+					transform = this.graph.trace03.getPoint(progression / 2);
+					this.graph.trace03.GetComponent<TracePoints>().UpdateColors(progression / 2);
 				}
 				if (Meteore.liste[selectMeteoreID].cibleID == 4u)
 				{
@@ -159,8 +159,8 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(true);
 					this.graph.trace05.gameObject.SetActive(false);
-					transform = this.graph.trace04.getPoint(num / 2);
-					this.graph.trace04.GetComponent<TracePoints>().UpdateColors(num / 2);
+					transform = this.graph.trace04.getPoint(progression / 2);
+					this.graph.trace04.GetComponent<TracePoints>().UpdateColors(progression / 2);
 				}
 				if (Meteore.liste[selectMeteoreID].cibleID == 5u)
 				{
@@ -169,16 +169,16 @@ public class ActionsSatPlanif : ActionsF
 					this.graph.trace03.gameObject.SetActive(false);
 					this.graph.trace04.gameObject.SetActive(false);
 					this.graph.trace05.gameObject.SetActive(true);
-					transform = this.graph.trace05.getPoint(num / 2);
-					this.graph.trace05.GetComponent<TracePoints>().UpdateColors(num / 2);
+					transform = this.graph.trace05.getPoint(progression / 2);
+					this.graph.trace05.GetComponent<TracePoints>().UpdateColors(progression / 2);
 				}
 			}
 			// The sound plays each time progress moves forward past the last value seen.
-			if (this.lastPointNum < num)
+			if (this.lastPointNum < progression)
 			{
 				this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatPlanifMeteore);
 			}
-			this.lastPointNum = num;
+			this.lastPointNum = progression;
 			if (transform == null)
 			{
 				this.graph.satObject.SetActive(false);

@@ -149,8 +149,7 @@ public class PhoneGuide : MonoBehaviour
 			Debug.LogError("objectif not found");
 			return;
 		}
-		LyokoGuerrier component = this.lg;
-		component.objectifLastReached = robjectif;
+		this.lg.objectifLastReached = robjectif;
 		base.transform.localPosition = robjectif.transform.localPosition;
 		Debug.Log("endTeleport to " + robjectif.nom);
 	}

@@ -225,9 +225,9 @@ public class RAZ : MonoBehaviour {
             item.fastDnaErrorToLost();
         }
         virt(false, true);
-        foreach (LyokoGuerrier item2 in LyokoGuerrier.liste)
+        foreach (LyokoGuerrier item in LyokoGuerrier.liste)
         {
-            item2.fastFrontToLost();
+            item.fastFrontToLost();
         }
        
         transferts();
