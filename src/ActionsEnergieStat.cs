@@ -64,7 +64,7 @@ public class ActionsEnergieStat : ActionsF
 			if (T_Update.incrementReach()) {
 				// Energy as a percentage of the initial amount. For example, 450 out of 600 gives
 				// 75. The value is floored and clamped at 0, but not capped at 100.
-				float valueg = ((float)Camps.jeremie.energieMANAGER.tauxACTUEL / (float)Camps.jeremie.tauxEnergieInitial) * 100f;
+				float valueg = ((float)Camps.jeremie.energieMANAGER.tauxACTUEL / Camps.jeremie.tauxEnergieInitial) * 100f;
 			
 				int valuegArrondie = Mathf.FloorToInt (valueg);
 			

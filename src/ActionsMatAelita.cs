@@ -70,7 +70,7 @@ public class ActionsMatAelita : ActionsF
 		{
 			MSG.aff("devImpoAelita", MSGcolor.grey);
 		}
-		else if ((double)this.graph.blocModele.speed != 1.0)
+		else if (this.graph.blocModele.speed != 1f)
 		{
 			this.graph.blocModele.speed = 1f;
 			this.graph.blocModele.Play("matAelitaBlocAnm", -1, 0f);

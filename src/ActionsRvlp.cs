@@ -37,7 +37,7 @@ public class ActionsRvlp : ActionsF
 	{
 		// Below ten seconds an open, running countdown is too close to its end to allow an attack;
 		// a frozen countdown does not block.
-		if ((double)graph.secondes < 10.0 && isOpen(false) && !isFreezed)
+		if (graph.secondes < 10f && isOpen(false) && !isFreezed)
 		{
 			if(withMSG)
 				MSG.aff2(MSG.getWord("indispo") + ": " + MSG.getWord("rttpTooClose"), MSGcolor.grey);

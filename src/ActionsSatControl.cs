@@ -161,7 +161,7 @@ public class ActionsSatControl : ActionsF
 		if (this.etat == 1u && this.debloquage)
 		{
 			// Slots are 70 units apart starting at -279.3, so slot 3 puts the frame at -69.3.
-			this.graph.satCadreSelection.transform.localPosition = new Vector2(-279.3f + (float)a * 70f, this.graph.satCadreSelection.transform.localPosition.y);
+			this.graph.satCadreSelection.transform.localPosition = new Vector2(-279.3f + a * 70f, this.graph.satCadreSelection.transform.localPosition.y);
 			this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatControlChoice);
 			this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSatControlMove);
 			this.selectionSat = a;

@@ -52,8 +52,8 @@ public class Meteore {
 		// Difficulty shortens the start time: at level 2, 39 minutes becomes 39-3 = 36.
 		this.departMinute = MINUTE_depart-Mathf.FloorToInt(DifficultyManager.level*1.5f);
 		this.departSeconde = SECONDE_depart;
-		this.comptereboursseconde = (float)this.departSeconde;
-		this.comptereboursminute = (float)this.departMinute;
+		this.comptereboursseconde = this.departSeconde;
+		this.comptereboursminute = this.departMinute;
 	}
 
 	public static void initialiserSystemeMeteores() {
