@@ -148,10 +148,10 @@ public class ActionsConnexionLyoko : ActionsF
 					graph.toile.Raz (true);
 					graph.grille.GetComponent<Animator> ().Play ("grillesConnexionAnimReverse", -1, 0f);
 				}
-				// Energy is returned and the dependent windows are closed only if the link was
-				// actually established. A cancelled attempt only returns the energy and resets the state.
+				// Energy is returned either way; the dependent windows are closed only if the link
+				// was actually established. A cancelled attempt just resets the state.
+				energieProfile.rendreEnergie();
 				if (etatConnexion == true) {
-					energieProfile.rendreEnergie();
 					if (BarreTransfert.moved) {
 						BarreTransfert.deplacementbarretransf();
 					}
@@ -161,7 +161,6 @@ public class ActionsConnexionLyoko : ActionsF
 					ActionsF.closeByLyokoDeconnexion();	
 					MSG.aff2 (MSG.getWord("connexionLyoko") + " " + MSG.getWord("desactiv"), MSGcolor.blue);
 				}
-				else { energieProfile.rendreEnergie(); }
 				etatConnexion = false;
 				index = 0;
 			}

@@ -1114,11 +1114,7 @@ public class ActionsTransition : ActionsF
                 {
                     GameScene.gVirtData.tour = null;
                 }
-                else if (parsedInt < 1 || parsedInt > GameScene.gVirtData.territoire.listeTours.Count)
-                {
-                    MSG.getWord("ErreurCoord");
-                }
-                else
+                else if (parsedInt >= 1 && parsedInt <= GameScene.gVirtData.territoire.listeTours.Count)
                 {
                     // Tower numbers typed by the user start at 1, so 1 is subtracted to reach the
                     // list index. The number has been checked against this sector's tower count.

@@ -16,7 +16,6 @@ public class BtnComPhone : MonoBehaviour
 
     public void init(ActionsComCarte a, TypeMenu typeM = TypeMenu.principal, string nom = "", bool withCross = false)
     {
-        typeParentMenu = typeM;
         if (withCross && cross != null)
         {
             cross.SetActive(false);

@@ -43,11 +43,10 @@ public class Meteore {
 	}
 
 	public void set(string NOM,int MINUTE_depart,int SECONDE_depart, uint CcibleID = 1, bool noAdd = false) {
-		if(!noAdd) {liste.Add(this);}
-		this.nom = NOM;
 		// idM is the list count after adding, so ids start at 1; with noAdd it keeps its current
 		// id.
-		if(!noAdd) {this.idM = Meteore.liste.Count;}
+		if(!noAdd) {liste.Add(this); this.idM = Meteore.liste.Count;}
+		this.nom = NOM;
 		this.cibleID = CcibleID;
 		// Difficulty shortens the start time: at level 2, 39 minutes becomes 39-3 = 36.
 		this.departMinute = MINUTE_depart-Mathf.FloorToInt(DifficultyManager.level*1.5f);
