@@ -90,14 +90,14 @@ public class ActionsAnomalie : ActionsF
 		case "impoInhibActifs":
 			MSG.aff("impoInhibActifs", MSGcolor.red);
 			break;
-		case "perteLGfrontiere":
-			MSG.aff(MSG.getWord("lgPerdu"), MSGcolor.red);
+		case "lgPerdu":
+			MSG.aff("lgPerdu", MSGcolor.red);
 			break;
 		case "transpImpoCarthage":
-			MSG.aff(MSG.getWord("transpImpoCarthage"), MSGcolor.red);
+			MSG.aff("transpImpoCarthage", MSGcolor.red);
 			break;
 		case "transpImpoSurface":
-			MSG.aff(MSG.getWord("transpImpoSurface"), MSGcolor.red);
+			MSG.aff("transpImpoSurface", MSGcolor.red);
 			break;
 		case "erreurCrdVirt":
 			MSG.aff2(MSG.getWord("virtualization") + " " + MSG.getWord("ErreurCoord") + ": " + MSG.getWord("virtCible") + " " + MSG.getWord("indispo"), MSGcolor.red);

@@ -159,9 +159,8 @@ public class ActionsCarteVille : ActionsF {
         }
 
         if (isOpen()) {
-            // The zoom sound plays even when this view is already shown.
-            audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.cityMapZoom);
             if (zoomType != zoomOnType.kadic) {
+                audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.cityMapZoom);
                 zoomType = zoomOnType.kadic;
                 GameScene.gProcedures.cartevilleRecherchePhone.stopper();
                 CityMapObjects.Instance.freeCamOFF(() => afficher_Kadicend());

@@ -416,9 +416,7 @@ public class ActionsF
 	}
 	public static void closeAll_FromRvlp()//tout fermer sauf debug, kadikeon et console de commande
 	{
-		// The loop starts at 1, so the first registered window, anomalie0, is never suppressed
-		// here.
-		for(var a = 1; a < liste.Count; a++)
+		for(var a = 0; a < liste.Count; a++)
 		{
 			if(liste[a] is ActionsDebug || liste[a] is ActionsKadikeon || liste[a] is ActionsCommandes)continue;
 			// In mission mode nothing is suppressed, but kadikeon and commandes are still restored

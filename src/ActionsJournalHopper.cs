@@ -29,14 +29,13 @@ public class ActionsJournalHopper : ActionsF
     }
 
     /// <summary>
-    /// Closing this window while the decryption window is not in state 0 closes it again through
-    /// fermer.
+    /// Closing this window while the decryption window is not in state 0 closes that window too.
     /// </summary>
     public override void onCloseStarted()
     {
         if (ActionsF.journalDecrypt.etat != 0)
         {
-            fermer();
+            ActionsF.journalDecrypt.fermer();
         }
     }
     public override void onCloseFinished()

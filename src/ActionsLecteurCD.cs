@@ -110,9 +110,8 @@ public class ActionsLecteurCD : ActionsF
 		// is not initialised.
 		if (GameScene.gProcedures.cdprog.etat)
 		{
-			// The switch reads programSelected before it is overwritten, so the window being
-			// closed is the old program's. The firewall has no case here, so toggling it off
-			// closes nothing.
+			// The switch reads programSelected before it is cleared, so the window being
+			// closed is the old program's.
 			if (this.programSelected == pt || pt == ProgramsTypes.nothing)
 			{
 				switch (this.programSelected)
@@ -126,9 +125,12 @@ public class ActionsLecteurCD : ActionsF
 				case ProgramsTypes.cloneaelita:
 					ActionsF.clonageLG.fermer();
 					break;
+				case ProgramsTypes.firewall:
+					ActionsF.cadenas.fermer();
+					break;
 				}
 				this.graph.cdText.text = ".............................................................. PROGRAM SWITCH: NULL..............................................................." + "\n" + this.graph.cdText.text;
-				this.programSelected = pt;
+				this.programSelected = ProgramsTypes.nothing;
 			}
 			else
 			{

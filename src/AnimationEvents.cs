@@ -69,8 +69,8 @@ public class AnimationEvents : MonoBehaviour {
 
     public void locBlip()
     {
-        // The blip only plays while the virtual map window is not open.
-        if (GameScene.initEnd && ActionsF.carteVirtuelle.etat != etatFen.open)
+        // The blip only plays while the virtual map window is open.
+        if (GameScene.initEnd && ActionsF.carteVirtuelle.etat == etatFen.open)
             ActionsF.carteVirtuelle.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonLocateBip);
     }
 

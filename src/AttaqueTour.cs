@@ -24,8 +24,7 @@ public class AttaqueTour
 
     /// <summary>
     /// Xanatif types resolve to a random concrete type and reuse only a recyclable
-    /// SpectrePolymorphe; other types reuse the first recyclable entry of any class, which may
-    /// itself be a SpectrePolymorphe.
+    /// SpectrePolymorphe; other types reuse only a recyclable AttaqueTour.
     /// </summary>
     public static AttaqueTour create(Tour tour, TypeAttaque type)
     {
@@ -87,7 +86,7 @@ public class AttaqueTour
         {
             foreach (AttaqueTour attT in liste)
             {
-                if (attT.recyclable)
+                if (attT.recyclable && attT.GetType() == typeof(AttaqueTour))
                 {
                     attaqueTour = attT;
                     recycled = true;
@@ -116,10 +115,10 @@ public class AttaqueTour
 
     /// <summary>
     /// Order matters: GetEtatNom indexes this list by etat, so entry 0 must be the name for etat 0.
-    /// Calling this twice appends the three names again.
     /// </summary>
     public static void initialisation()
     {
+        etatNames.Clear();
         etatNames.AddMany<string>(new string[]
         {
             MSG.getWord("etat1Spectre"),

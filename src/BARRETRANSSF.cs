@@ -292,9 +292,9 @@ public class BarreTransfert
         {
             LGrecherche = LyokoGuerrier.getByName(nomperso);
 
-            // Lost characters are skipped with no message; isDisponible says why one who is not at
-            // the scanners is skipped.
-            if (LGrecherche.isPerdu() || !LGrecherche.isDisponible())
+            // A lost character goes on to setInTransf, which tells so; isDisponible says why one
+            // who is not at the scanners is skipped.
+            if (!LGrecherche.isPerdu() && !LGrecherche.isDisponible())
                 return;
 
             //CHECK ETAT PERSONNAGE

@@ -56,9 +56,7 @@ public class CibleOver : MonoBehaviour
         if (linkedPoint != null)
         {
 
-            // Compares against the camera's parent but parents to the camera itself, so SetParent
-            // runs again every frame.
-            if (gameObject.transform.parent != cameraLink.transform.parent)
+            if (gameObject.transform.parent != cameraLink.transform)
             {
                 gameObject.transform.SetParent(cameraLink.transform);
             }

@@ -203,10 +203,9 @@ public class FiltreTransition : MonoBehaviour
 	public void Update () {
 		if (isActiveAndEnabled) {
 			if(async != null){
-				// The text is set and then compared with the same expression, so the label reads
-				// 100% every frame.
+				// The load is held at 0.9, so that value reads 100%.
 				texteNum.text = (async.progress*100).ToString()+"%";
-				if(texteNum.text == (async.progress*100).ToString()+"%"){
+				if(async.progress >= 0.9f){
 					texteNum.text = "100%";
 				}
 				

@@ -49,10 +49,9 @@ public class GestionnaireVirtData
 
     public void SetAll_FromLG(LyokoGuide LG)
     {
-        // The guide's y and z are swapped here, unlike SetAll, which keeps v3's axes as they are.
         this.coordonneesX = LG.getCrdToVirt().x;
-        this.coordonneesZ = LG.getCrdToVirt().y;
-        this.coordonneesY = LG.getCrdToVirt().z;
+        this.coordonneesY = LG.getCrdToVirt().y;
+        this.coordonneesZ = LG.getCrdToVirt().z;
         this.coordonnees = new Vector3(this.coordonneesX, this.coordonneesY, this.coordonneesZ);
         this.territoire = LG.getTerritoire();
         this.tour = null;

@@ -808,9 +808,9 @@ public class LyokoGuide : LyokoElement {
                             if (!lcmbt.recyclable) {
                                 if (Vector3.Distance(transform.position, lcmbt.graph.battleZone.transform.position) < lcmbt.graph.battleZone.transform.localScale.x) {
                                     lcmbt.graph.combatScene.addBattleGuide(this);
+                                    break;
                                 }
                             }
-                            break;
                         }
                     }
                 }
@@ -991,13 +991,11 @@ public class LyokoGuide : LyokoElement {
                 } else {
                     LyokoGuerrier lgHero = LyokoGuerrier.getByName(nom);
 
-                    if (lgTest.nom == "meduse") VarG.meduseFonction.stopperPouvoir();
-
-                    // A confused hero ignores meduse, even though meduse's power was already
-                    // stopped above.
+                    // A confused hero ignores meduse.
                     if (lgHero.dna_getState() == DnaModes.confusion && lgTest.nom == "meduse") {
                         debugLyokoGuide(nom + " ne peut s'engager en combat avec meduse car est confus");
                     } else {
+                        if (lgTest.nom == "meduse") VarG.meduseFonction.stopperPouvoir();
                         Debug.Log(lgTest.nom + " n'est pas en chute et se fait attaquer");
                         ActionsCombat.battleCollide(this, lgTest);
                     }

@@ -459,20 +459,14 @@ public class MenuCom : MonoBehaviour
                         }
                     }
                 }
-                // The emplacement and fighter lists leave ind at btnList.Count, so the cleanup
-                // loop below does nothing for them; unused buttons there stay as affichage left
-                // them.
                 if (acc.chosenSMenu == SecondaryMenu.emplacements)
                 {
                     ind = 0;
-                    for (; ind < btnList.Count; ind++)
+                    for (; ind < btnList.Count && ind < acc.guideCibleOrVehicle.getTerritoire().listeEmplacements.Count; ind++)
                     {
-                        if (ind < acc.guideCibleOrVehicle.getTerritoire().listeEmplacements.Count)
-                        {
-                            if (!btnList[ind].gameObject.activeSelf)
-                                btnList[ind].gameObject.SetActive(true);
-                            btnList[ind].setName(acc.guideCibleOrVehicle.getTerritoire().listeEmplacements[ind].nomTraduit, false);
-                        }
+                        if (!btnList[ind].gameObject.activeSelf)
+                            btnList[ind].gameObject.SetActive(true);
+                        btnList[ind].setName(acc.guideCibleOrVehicle.getTerritoire().listeEmplacements[ind].nomTraduit, false);
                     }
                 }
                 if (acc.chosenSMenu == SecondaryMenu.lyokowarriors || acc.chosenSMenu == SecondaryMenu.monsters || acc.chosenSMenu == SecondaryMenu.overvehicules)
@@ -485,14 +479,11 @@ public class MenuCom : MonoBehaviour
                     else
                         lgFound = LyokoGuide.GetAllLgIn(acc.guideCibleOrVehicle.getTerritoire(), LgTypes.Overv, acc.guideCibleOrVehicle, true);
                     ind = 0;
-                    for (; ind < btnList.Count; ind++)
+                    for (; ind < btnList.Count && ind < lgFound.Count; ind++)
                     {
-                        if (ind < lgFound.Count)
-                        {
-                            if (!btnList[ind].gameObject.activeSelf)
-                                btnList[ind].gameObject.SetActive(true);
-                            btnList[ind].setName(lgFound[ind].nomTraduit, false);
-                        }
+                        if (!btnList[ind].gameObject.activeSelf)
+                            btnList[ind].gameObject.SetActive(true);
+                        btnList[ind].setName(lgFound[ind].nomTraduit, false);
                     }
                 }
                 // Blanks and hides every button after the last filled one and clears its action.

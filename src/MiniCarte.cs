@@ -74,7 +74,7 @@ public class MiniCarte : MonoBehaviour
                 foreach (LyokoGuide lg in LyokoGuide.liste)
                 {
                     if (!lg.isSelected() && lg != linkedGuide && !lg._currentVehicule && !lg.recyclable && !lg.enDestruction &&
-                        lg.InTour && lg.lgTransition != LgTransitions.tour && lg.hasTowerProximity() == linkedGuide.hasTowerProximity())
+                        lg.InTour && lg.lgTransition != LgTransitions.tour && lg.id_UNIV_tourEntrable == linkedGuide.id_UNIV_tourEntrable)
                     {
                         // Only a card whose level changed is reset and moved, so settled cards are
                         // not animated again.

@@ -80,8 +80,7 @@ public class OptimizationManager : MonoBehaviour
 	/// </summary>
 	public void TurnLow()
 	{
-		// The vmap's BloomOptimized is not touched here, so after a switch down from a higher
-		// level it stays enabled.
+		RTCamVmap.GetComponent<BloomOptimized>().enabled = false;
 		RTCamVmap.GetComponent<Camera>().targetTexture = rTex_vmapSD;
 		RTCamLocator.GetComponent<Bloom>().enabled = false;
 		RTCamLocator.GetComponent<Antialiasing>().enabled = false;

@@ -62,9 +62,8 @@ public class PhoneDestinations : MonoBehaviour
 				}
 			}
 		}
-		// Hides the leftover slots, but the bound stops one short of the array end, so the last
-		// slot is never hidden by this loop.
-		for (int i = scanNum; i < ActionsF.telephone.graph.phoneDestinationSystem.buttonFollowersList.Length - 1; i++)
+		// Hides the leftover slots.
+		for (int i = scanNum; i < ActionsF.telephone.graph.phoneDestinationSystem.buttonFollowersList.Length; i++)
 		{
 			(ActionsF.telephone.graph.phoneDestinationSystem.buttonFollowersList[i] as Component).gameObject.SetActive(false);
 		}
@@ -163,19 +162,17 @@ public class PhoneDestinations : MonoBehaviour
 					}
 					else
 					{
-						// Cleared buttons always go to the secondary list, because main is passed
-						// as false here.
-						this.set(scanN, string.Empty, false);
+						this.set(scanN, string.Empty, main);
 					}
 				}
 				else
 				{
-					this.set(scanN, string.Empty, false);
+					this.set(scanN, string.Empty, main);
 				}
 			}
 			else
 			{
-				this.set(scanN, string.Empty, false);
+				this.set(scanN, string.Empty, main);
 			}
 			scanN++;
 		}

@@ -294,8 +294,7 @@ public class PhoneGuide : MonoBehaviour
 										{
 											// Leaving the factory for anything other than the
 											// bridge or factory also goes by the bridge first.
-											// This test reads name, not nom as the tests above do.
-											if (this.lg.objectif.nom != "obj_bridge" && this.lg.objectif.nom != "obj_factory" && this.lg.objectifLastReached.name == "obj_factory")
+											if (this.lg.objectif.nom != "obj_bridge" && this.lg.objectif.nom != "obj_factory" && this.lg.objectifLastReached.nom == "obj_factory")
 											{
 												if (this.lg.objectifAlternatif != RealObjectif.getByName("obj_bridge"))
 												{

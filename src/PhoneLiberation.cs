@@ -108,9 +108,7 @@ public class PhoneLiberation : MonoBehaviour
 								}
 								this.blocJaugeTxt.SetActive(true);
 								this.blocageInfoTXT.gameObject.SetActive(false);
-								// The unfreeze below fires at 1, so this 100 threshold is only met
-								// if progress had already reached 100 some other way.
-								if (ActionsF.telephone.appelLG.liberationProgress >= 100f)
+								if (ActionsF.telephone.appelLG.liberationProgress >= 1f)
 								{
 									ActionsF.telephone.mVoix(false, false);
 								}

@@ -85,8 +85,8 @@ public class PortraitPhoneLoc : MonoBehaviour
     }
 
     /// <summary>
-    /// updateNb is never reset, so once above 60 the colour is checked on every frame. Nothing runs
-    /// during a reset, before init ends, while paused, or before a member is assigned.
+    /// The colour is checked once every 61 frames. Nothing runs during a reset, before init ends,
+    /// while paused, or before a member is assigned.
     /// </summary>
     private void Update()
     {
@@ -95,6 +95,7 @@ public class PortraitPhoneLoc : MonoBehaviour
             updateNb++;
             if (updateNb > 60)
             {
+                updateNb = 0;
                 checkColor();
             }
         }

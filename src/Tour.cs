@@ -464,7 +464,7 @@ public class Tour : LyokoElement
             // back after the count reaches zero.
             if (waitToRegenWithoutKO == 0)
             {
-                regenereConfirm();
+                regenereConfirm(withFX);
             }
             else
             {
@@ -473,7 +473,7 @@ public class Tour : LyokoElement
         }
         else
         {
-            regenereConfirm();
+            regenereConfirm(withFX);
         }
     }
 
@@ -481,8 +481,6 @@ public class Tour : LyokoElement
     {
         if (withFX)
         {
-            // regenere always calls this with the default, so the effect never plays from that
-            // path.
             LyokoFX.create(transform.localPosition, getTerritoire(), gameObject.layer, lyokoFX.towerRegen);
         }
         // Depends on frame time, so it must run once a frame: 3 HP per second gives about 33 s

@@ -77,6 +77,8 @@ public class CityTests
         Assert.Contains("txt: " + MSG.getName("obj_canteen").ToLower(), play.Show());
         play.Do("click menuS1.Btn", "click follower0.OnClick", "frames 30");
         Assert.Same(RealObjectif.getByName("obj_Canteen"), VarG.odd.objectif);
+        // The followers' slots left over are hidden, the last one too.
+        Assert.False(ActionsF.telephone.graph.phoneDestinationSystem.buttonFollowersList[4].gameObject.activeSelf);
         Assert.Same(VarG.odd, VarG.aelita.realFollow);
         Assert.Same(VarG.odd.objectif, VarG.aelita.objectif);
 
@@ -101,6 +103,7 @@ public class CityTests
         Assert.Contains("titre: " + MSG.getWName("voicelegend"), Type(play, "voice.legend"));
         play.Do("frames 660");
         Assert.Null(VarG.odd.getBloqueur());
+        Assert.False(GameScene.gProcedures.modif_voix.etat);
         play.NoError();
     });
 

@@ -202,7 +202,11 @@ public class LyokoTests
         using var play = Game();
         int virts = EndGameStats.nbVirt;
         VarG.ulrich.randomCityTeleport();
-        Type(play, "odd.transf", "odd.scan", "transf", "odd.transf", "odd.transf", "ulrich.transf", "william.transf", "transf", "diffvirt", "ulrich.diffvirt");
+        // Lost at the frontier, Yumi is reported in red, and her transfer is answered so.
+        VarG.yumi.frontiereGameOver();
+        Type(play, "odd.transf", "odd.scan", "transf", "odd.transf", "odd.transf", "ulrich.transf", "william.transf", "yumi.transf", "transf", "diffvirt", "ulrich.diffvirt");
+        Assert.Contains("<color=#B93E41FF>- " + W("lgPerdu"), Console());
+        Assert.Contains(W("transfimpo") + " : " + W("lgPerdu"), Console());
         Assert.Contains(GameScene.gProcedures.transf.nom + " : " + W("procedure") + " " + W("noinit"), Console());
         Assert.Contains(GameScene.gProcedures.transition.nom + " : " + W("procedure") + " " + W("noinit"), Console());
         Assert.Contains(W("transfimpo") + " : odd " + W("deja") + " " + W("transferV"), Console());

@@ -326,6 +326,9 @@ public class ProgramsTests
         using var play = Game();
         Virtualise(play, "aelita");
         Type(play, "cdprog");
+        // A second press on the program closes its window; the third, in Clone, opens it again.
+        play.Do("click FLecteurCDPrefab.clicProgramme " + (int)ProgramsTypes.cloneaelita, "frames 30", "click FLecteurCDPrefab.clicProgramme " + (int)ProgramsTypes.cloneaelita, "frames 30");
+        Assert.False(ActionsF.clonageLG.isOpen());
         Clone(play);
         // It lands on one of the spots around her.
         Assert.Equal(4f, Vector3.Distance(VarG.aelita.getGuide().transform.position, LyokoGuide.getByName("clone_aelita").transform.position), 3);
@@ -351,6 +354,11 @@ public class ProgramsTests
         Assert.StartsWith("- " + MSG.getWord("cloneTempsEcouler"), Console());
         Assert.False(ActionsF.clonageLG.deplacementAuto);
         Assert.Equal(energy, Energy);
+        // The firewall from the player: a second press closes it.
+        play.Do("click FLecteurCDPrefab.clicProgramme " + (int)ProgramsTypes.firewall, "frames 30");
+        Assert.True(ActionsF.cadenas.isOpen());
+        play.Do("click FLecteurCDPrefab.clicProgramme " + (int)ProgramsTypes.firewall, "frames 30");
+        Assert.False(ActionsF.cadenas.isOpen());
     }
 
     /// <summary>The CD player's clone program (the player open), then the clone window's confirm button.</summary>
