@@ -27,8 +27,6 @@ public class DebugTerritoire_OptimGenerator : MonoBehaviour
                     newsPost = hit.point + Vector3.down * 0.5f;
                     Debug.Log("replacement " + t.name + " " + newsPost); 
                     t.transform.position = newsPost;
-                    // Stops after the first tower that hits, so each call moves at most one tower.
-                    break;
                 }
                 else
                 {

@@ -295,23 +295,17 @@ public class LauncherScene : MonoBehaviour
             currentResolutionText.text = splitLine[0] + "x" + splitLine[1];
 
             wantedQualityIndex = int.Parse(inPut[2]);
-            currentQualityText.text = QualitySettings.names[wantedQualityIndex];
 
             if (wantedResX == 0)
             {
                 wantedResX = Screen.currentResolution.width;
                 wantedResY = Screen.currentResolution.height;
             }
-            // After the label is set, any saved index other than -1 is replaced by the current
-            // quality level.
             if (wantedQualityIndex == -1)
             {
                 wantedQualityIndex = 1;
             }
-            else
-            {
-                wantedQualityIndex = QualitySettings.GetQualityLevel();
-            }
+            currentQualityText.text = QualitySettings.names[wantedQualityIndex];
         }
     }
 }

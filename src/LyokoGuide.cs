@@ -543,7 +543,7 @@ public class LyokoGuide : LyokoElement {
         if (camp == CampEnum.xana && !recyclable && nestedIN == null && !enChute && !en_combatEnCours && !isInTransition()) {
             if (defendreTour || attaquerTour) {
                 foreach (LyokoGuide lgMonstre in GetAllLgProx(LgTypes.Monstre)) {
-                    if (this != lgMonstre && camp == CampEnum.xana && !recyclable && nestedLG.Count == 0 && nestedLG.Count == 0 && nestedIN == null && !enChute && !en_combatEnCours && !isInTransition())
+                    if (this != lgMonstre && lgMonstre.camp == CampEnum.xana && !lgMonstre.recyclable && nestedLG.Count == 0 && lgMonstre.nestedLG.Count == 0 && lgMonstre.nestedIN == null && !lgMonstre.enChute && !lgMonstre.en_combatEnCours && !lgMonstre.isInTransition())
                         if ((lgMonstre.defendreTourIDuniv == defendreTourIDuniv && defendreTour && lgMonstre.defendreTour || lgMonstre.attaquerTourIDuniv == attaquerTourIDuniv && attaquerTour && lgMonstre.attaquerTour)) {
 
                             Grouping.grouper(this, lgMonstre);
@@ -904,7 +904,7 @@ public class LyokoGuide : LyokoElement {
                 if (objectifAlternatif != null && objectifAlternatif.elementType == ElementTypes.Tour) {
                     Tour objTour = objectifAlternatif.GetComponent<Tour>();
                     if (AI.TargetReached || (InTour && objTour.ID_universel == id_UNIV_tourEntrable)) {
-                        Debug.Log(nom + " targetReached " + objectif.nom);
+                        if (objectif != null) Debug.Log(nom + " targetReached " + objectif.nom);
                         if (objectifAlternatif != null) {
                             Debug.Log(nom + " targetAlternatifReached " + objectifAlternatif.nom);
                         }
@@ -2458,7 +2458,7 @@ public class LyokoGuide : LyokoElement {
             if (lg != thisLGuide) {
                 if (noSameGroup) {
                     if (thisLGuide.nestedIN || thisLGuide.nestedLG.Count > 0) {
-                        if (thisLGuide.nestedIN != lg && thisLGuide.nestedIN != lg.nestedIN) {
+                        if (thisLGuide.nestedIN != lg && (thisLGuide.nestedIN == null || thisLGuide.nestedIN != lg.nestedIN)) {
                             bool cancelAdd = false;
 
                             foreach (LyokoGuide nestLg in thisLGuide.nestedLG) {

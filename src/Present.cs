@@ -30,12 +30,12 @@ public class Present : MonoBehaviour
     {
         // Resumes from the material's current value.
         _Range = GetComponent<Renderer>().material.GetFloat("_Range");
-        over = false;
+        over = true;
     }
 
     private void OnMouseExit()
     {
         _Range = GetComponent<Renderer>().material.GetFloat("_Range");
-        over = true;
+        over = false;
     }
 }

@@ -51,13 +51,26 @@ public class LauncherTests
         Assert.Equal("Resolution(widthxheight)=" + Screen.resolutions[2].width + "x" + Screen.resolutions[2].height, ini[1]);
         Assert.Equal("graphicsSelected=3", ini[2]);
 
+        // The game's menu sets its own quality meanwhile; the launcher shows the one it saved.
+        QualitySettings.SetQualityLevel(0);
         Engine.Start("LauncherScene");
         var launcher = play.Find<LauncherScene>();
         launcher.saveAs = LauncherScene.saveFormat.iniFile;
         Engine.RunFrames(1);
         Assert.Equal(QualitySettings.names[3], launcher.currentQualityText.text);
+        Assert.Equal(3, QualitySettings.GetQualityLevel());
         Assert.Equal(Screen.resolutions[2].width, launcher.wantedResX);
         Assert.True(launcher.windowedModeToggle.isOn);
+
+        // A file saved before any quality was chosen holds -1: the second level is taken.
+        ini[2] = "graphicsSelected=-1";
+        System.IO.File.WriteAllLines(Application.dataPath + "/QualitySettings.ini", ini);
+        Engine.Start("LauncherScene");
+        launcher = play.Find<LauncherScene>();
+        launcher.saveAs = LauncherScene.saveFormat.iniFile;
+        Engine.RunFrames(1);
+        Assert.Equal(QualitySettings.names[1], launcher.currentQualityText.text);
+        play.NoError();
     }
 
     [Fact]

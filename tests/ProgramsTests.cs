@@ -211,6 +211,11 @@ public class ProgramsTests
     {
         using var play = Game();
         Virtualise(play);
+        // Ulrich beside him on the overbike.
+        Type(play, "link");
+        Virtualise(play, "ulrich");
+        Type(play, "overbike.ulrich");
+        play.Do("frames 60");
         int before = Energy;
         Type(play, "overboard.odd");
         play.Do("frames 60");
@@ -218,6 +223,15 @@ public class ProgramsTests
         Assert.Equal(before - DepensesEnergetiques.overvehicule.maintien, Energy);
         Assert.NotNull(LyokoGuide.getByName("overboard"));
         Assert.Contains("- " + MSG.getWord("Mmater") + " overboard", Console());
+        // Odd rides it from his card's actions (the tower, the overbike, then it); the card then lists the sector's
+        // other vehicles, not his own.
+        ActionsComCarte.openFor("odd");
+        play.Do("frames 60", "click principal5.Btn", "frames 30", "click secondaire2.Btn", "frames 100");
+        Assert.Equal("overboard", VarG.odd.getGuide().nestedIN.nom);
+        play.Do("click principal3.Btn", "frames 30");
+        var shown = play.Show();
+        Assert.Contains("txt: overbike", shown);
+        Assert.DoesNotContain("txt: overboard", shown);
         Type(play, "overboard.demater");
         play.Do("frames 60");
         Assert.False(VarG.overboard.isUsed());

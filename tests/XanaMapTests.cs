@@ -71,6 +71,26 @@ public class XanaMapTests
     }
 
     [Fact]
+    public void DefendersOfOneTowerGroupButAGroupJoinsNoOther()
+    {
+        using var play = Game();
+        // XANA's defenders of one tower gather: a lone one joins another lone one, never a group.
+        var t = VarG.montagne.listeTours[2];
+        var group = LyokoGuide.create("block", CRDManager.c("montagne", 3), 1, false);
+        var loner = LyokoGuide.create("block", CRDManager.c("montagne", 3), 0, false);
+        group.ordonnerDefenseTour(t.ID_universel);
+        loner.ordonnerDefenseTour(t.ID_universel);
+        play.Do("frames 100");
+        Assert.Null(group.nestedIN);
+        Assert.Empty(loner.nestedLG);
+        var second = LyokoGuide.create("block", CRDManager.c("montagne", 3), 0, false);
+        second.ordonnerDefenseTour(t.ID_universel);
+        play.Do("frames 100");
+        Assert.True(second.nestedIN == loner || loner.nestedIN == second);
+        play.NoError();
+    }
+
+    [Fact]
     public void AStartUpAttackTakesATowerAtOnceAndTheLinkFindsIt()
     {
         using var play = Game(SavedPreferences.xanaAttackOnStartup, SavedPreferences.xanaHumanXanatif);
